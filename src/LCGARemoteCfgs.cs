@@ -1,0 +1,69 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class LCGARemoteCfgs
+{
+	public static void UpdateConfigs()
+	{
+		LCGARemoteCfgs.m_isUpdate = true;
+		// Each remote read defaults to the stored value, so a missing remote key keeps the last
+		// saved setting.
+		LCGARemoteCfgs.SetAdOn(LCGARemoteSettings.GetBool("ad_on", LCGARemoteCfgs.IsAdOn()));
+		LCGARemoteCfgs.SetFirstAd(LCGARemoteSettings.GetInt("first_ad", LCGARemoteCfgs.GetFirstAd()));
+		LCGARemoteCfgs.SetFreqAd(LCGARemoteSettings.GetInt("freq_ad", LCGARemoteCfgs.GetFreqAd()));
+	}
+
+	public static void Init()
+	{
+	}
+
+	public static int GetFirstAd()
+	{
+		// The default of 90 matches first_ad.
+		return PlayerPrefs.GetInt("ad_first_ad", 90);
+	}
+
+	public static void SetFirstAd(int v)
+	{
+		PlayerPrefs.SetInt("ad_first_ad", v);
+	}
+
+	public static int GetFreqAd()
+	{
+		return PlayerPrefs.GetInt("ad_freq_ad", LCGARemoteCfgs.freq_ad);
+	}
+
+	public static void SetFreqAd(int v)
+	{
+		PlayerPrefs.SetInt("ad_freq_ad", v);
+	}
+
+	public static bool IsAdOn()
+	{
+		// Ads stay off until a 1 has been stored.
+		return PlayerPrefs.GetInt("ad_adOn", 0) == 1;
+	}
+
+	public static void SetAdOn(bool isOn)
+	{
+		PlayerPrefs.SetInt("ad_adOn", isOn ? 1 : 0);
+	}
+
+	/// <summary>
+	/// Built-in defaults. The remote_* keys name the remote settings, and stored keys carry an
+	/// "ad_" prefix.
+	/// </summary>
+	public const int ad_on = 0;
+
+	public const int first_ad = 90;
+
+	public const int freq_ad = 60;
+
+	public const string remote_ad_on = "ad_on";
+
+	public const string remote_first_ad = "first_ad";
+
+	public const string remote_freq_ad = "freq_ad";
+
+	private static bool m_isUpdate;
+}

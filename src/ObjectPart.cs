@@ -1,0 +1,359 @@
+using Dreamteck.Splines;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Removable part whose outline comes from a child DOLine; it needs a MeshRenderer and a Rigidbody
+/// on the same object.
+/// </summary>
+[RequireComponent(typeof(MeshRenderer))]
+[RequireComponent(typeof(Rigidbody))]
+public class ObjectPart : MonoBehaviour
+{
+    [System.NonSerialized]
+    [HideInInspector]
+    public int m_id;
+
+
+    [System.NonSerialized]
+    [HideInInspector]
+    public MeshRenderer m_meshRenderer;
+    [System.NonSerialized]
+    [HideInInspector]
+    public Rigidbody m_rgBody;
+    [System.NonSerialized]
+    [HideInInspector]
+    public MeshCollider m_meshCollider;
+
+    public const float DARK_FACTOR = 0.85f;
+
+    [System.NonSerialized]
+    [HideInInspector]
+    public TransfromMovHelper.View m_view;
+    DOLine m_line;
+
+    Vector3[] m_points;
+
+    [System.NonSerialized]
+    [HideInInspector]
+    public Vector2[] m_worldPoints;
+
+
+
+    /// <summary>
+    /// Editor-time caching; m_line is looked up only while it is still null.
+    /// </summary>
+    void OnValidate()
+    {
+        m_rgBody = GetComponent<Rigidbody>();
+        m_meshRenderer = GetComponent<MeshRenderer>();
+        m_meshCollider = GetComponent<MeshCollider>();
+
+        if (m_line == null)
+            GetV();
+
+    }
+
+    void GetV()
+    {
+        {
+            // true includes inactive children, so a disabled line is still found.
+            m_line = this.GetComponentInChildren<DOLine>(true);
+
+        }
+    }
+
+    //set up
+    public void SetUp()
+    {
+        // Copies the line positions into world space. m_worldPoints gets the same length but is
+        // not filled here.
+        SplineComputer path = m_line.m_path;
+        m_points = new Vector3[m_line.m_lineRenderer.positionCount];
+        for (int i = 0; i < m_line.m_lineRenderer.positionCount; i++)
+        {
+            m_points[i] = m_line.GetWorldPos(m_line.m_lineRenderer.GetPosition(i));
+        }
+        m_worldPoints = new Vector2[m_points.Length];
+    }
+    //run
+    public void Run(float dis)
+    {
+    }
+
+    public Vector3 GetSawPos()
+    {
+        return Vector3.zero;
+    }
+
+    public Vector3 GetSawPos(float dis, bool updateLine)
+    {
+        return Vector3.zero;
+    }
+
+    public Vector3 GetWorldPos(float dis, bool loop = false)
+    {
+        return Vector3.zero;
+    }
+
+    public Vector3 GetBeginPos()
+    {
+        return Vector3.zero;
+    }
+    public Vector3 GetEndPos()
+    {
+        return Vector3.zero;
+
+    }
+
+    public bool GetWorldPos(int index, ref Vector3 pos, bool isLoop)
+    {
+        return true;
+    }
+
+    public int GetPointCount()
+    {
+        return 0;
+    }
+
+    public float GetTotalDistance()
+    {
+        return 0.1f;
+    }
+    /// <summary>
+    /// In play mode the length is tripled; in the editor it is divided by localScale.x, e.g. length
+    /// 6 at scale 2 gives 3.
+    /// </summary>
+    public float GetTotalDistanceEditor()
+    {
+        if (Application.isPlaying)
+            return this.m_line.GetLength() * 3;
+
+        return m_line.GetLength() / transform.localScale.x;
+    }
+
+    public Vector3 GetPosAtDistance(float dis, bool updateLine,bool loop = false)
+    {
+        return Vector3.zero;
+    }
+
+    /// <summary>
+    /// Same walk as DOLine.GetIndexFromLength, in the line's local units.
+    /// </summary>
+    public int GetIndexFromDistance(float dis)
+    {
+        if (dis <= 0)
+            return 0;
+
+        float uiLen = 0;
+
+        for (int i = 0; i < this.m_line.m_lineRenderer.positionCount - 1; i++)
+        {
+            var p0 = this.m_line.m_lineRenderer.GetPosition(i);
+            var p1 = this.m_line.m_lineRenderer.GetPosition(i + 1);
+
+            float preLen = (p0 - p1).magnitude;
+
+            if (uiLen + preLen >= dis)
+            {
+
+                return i;
+            }
+
+            uiLen += preLen;
+        }
+        return m_line.m_lineRenderer.positionCount - 1;
+    }
+
+    public void ShowPart()
+    {
+        if (m_meshRenderer)
+            m_meshRenderer.enabled = true;
+    }
+
+    /// <summary>
+    /// Tests only the vertices of poly. When the first and last world points are further apart than
+    /// World.Instance.Height, the polygon test is used; otherwise the distance test is used.
+    /// </summary>
+    public bool PolyIntersection(PolygonCollider2D poly)
+    {
+        int countM = poly.points.Length;
+
+        float height = World.Instance.Height;
+        if (Vector3.Distance(m_worldPoints[0], m_worldPoints[m_worldPoints.Length - 1]) > height)
+        {
+            for (int i = 0; i < countM; i++)
+            {
+                if (IsPointInPolygon(m_worldPoints, poly.points[i]))
+                    return true;
+            }
+        }
+        else
+        {
+            for (int i = 0; i < countM; i++)
+            {
+                if (IsPointIn(poly.points[i]))
+                    return true;
+            }
+
+        }
+        return false;
+    }
+    /// <summary>
+    /// Null or empty m_worldPoints counts as a hit. Otherwise at least two points are needed, and
+    /// only the distance to m_worldPoints[1] decides.
+    /// </summary>
+    public bool IsPointIn(Vector2 p)
+    {
+        if (m_worldPoints == null || m_worldPoints.Length == 0)
+            return true;
+        var p1 = m_worldPoints[0];
+        var p2 = m_worldPoints[1];
+
+
+        var MkPow1 = Mathf.Pow((p2.x - p.x), 2) + Mathf.Pow((p2.y - p.y), 2);
+        var MkPow2 = ((p1.x - p.x) * (p2.x - p.x) + (p1.y - p.y) * (p2.y - p.y));
+
+        float height = World.Instance.Height;
+
+        float d = (p2 - p).magnitude;
+        return d <= height;
+    }
+    /// <summary>
+    /// Argument order is the reverse of the overload below. p must not be empty, because the modulo
+    /// by n would divide by zero.
+    /// </summary>
+    public bool IsPointInPolygon(Vector2[] p, Vector2 v)
+    {
+        int n = p.Length;
+        int index = (n + 1) % n;
+        var v1 = p[index];
+        int index1 = (index - 1 + n) % n;
+        var v2 = p[index1];
+        while (index != index1)
+        {
+
+            if ((v1.x == v.x) && (v1.y == v.y))
+            {
+                return false;
+            }
+            index = (index + 1) % n;
+            var v0 = p[index];
+            if ((v0.x == v.x) && (v0.y == v.y))
+            {
+                return false;
+            }
+            var e1 = v2 - v;
+            var e2 = v0 - v;
+
+            if ((e1.x == 0) && (e1.y == 0))
+            {
+                return false;
+            }
+            if ((e2.x == 0) && (e2.y == 0))
+            {
+                if (((v2.x > p[index].x && v2.x < v.x) || (v2.x < p[index].x && v2.x > v.x)) && ((v.x == v1.x && v1.x == v0.x)))
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            var ea = e1.x / e2.x;
+
+            if (ea == (e1.y / e2.y) && ea <= 0)
+            {
+                
+                    return false;
+                
+            }
+            if (((v2.y < v.y && v0.y >= v.y) || (v2.y >= v.y && v0.y < v.y)) && ea > 0)
+            {
+                return true;
+            }
+
+            v2 = v0;
+            v1 = p[index];
+        }
+        return false;
+
+    }
+    /// <summary>
+    /// Even-odd ray cast toward +x. Edges with equal y never pass the first test, so the division
+    /// is never by zero. Example: square (0,0),(2,0),(2,2),(0,2) with point (1,1) crosses only the
+    /// x=2 edge and is inside.
+    /// </summary>
+    public bool IsPointInPolygon(Vector2 point, Vector2[] polygon)
+    {
+        bool inside = false;
+
+
+        for (int i = 0, j = polygon.Length - 1; i < polygon.Length; j = i++)
+        {
+            if (((polygon[i].y <= point.y && point.y < polygon[j].y) ||
+                    (polygon[j].y <= point.y && point.y < polygon[i].y)) &&
+                   (point.x < (polygon[j].x - polygon[i].x) * (point.y - polygon[i].y) / (polygon[j].y - polygon[i].y) + polygon[i].x))
+                inside = !inside;
+        }
+        return inside;
+    }
+
+    public bool IsFinished()
+    {
+        return false;
+    }
+
+    /// <summary>
+    /// Copies rotation, line positions, view and scale from p; a null p leaves this part unchanged.
+    /// </summary>
+    public void CopyFrom(ObjectPart p)
+    {
+
+        if (p == null)
+            return;
+
+
+        gameObject.transform.rotation = p.transform.rotation;
+        if (p.m_line == null)
+        {
+            // The warning reads p's parent name, so p needs a parent on this path.
+            Debug.LogWarningFormat("m_line is null, name = {0}", p.transform.parent.name);
+            p.GetV();
+        }
+        // The count is resized first so every SetPosition index below is valid.
+        m_line.m_lineRenderer.positionCount = p.m_line.m_lineRenderer.positionCount;
+
+        for (int i = 0; i < m_line.m_lineRenderer.positionCount; i++)
+        {
+            m_line.m_lineRenderer.SetPosition(i, p.m_line.m_lineRenderer.GetPosition(i));
+
+        }
+
+        m_view.CopyFrom(p.m_view);
+
+        transform.localScale = p.transform.localScale;
+
+
+
+
+    }
+
+    /// <summary>
+    /// Editor context-menu action that projects each world-space line point onto the SplineComputer
+    /// on this object.
+    /// </summary>
+    [ContextMenu("SSSSS")]
+    public void SSSSS()
+    {
+        SplineComputer path = GetComponent<SplineComputer>();
+        Vector3[] positions = new Vector3[m_line.m_lineRenderer.positionCount];
+        m_line.m_lineRenderer.GetPositions(positions);
+        foreach (var item in positions)
+        {
+            var transfrom1 = path.transform;
+            path.Project(transfrom1.TransformPoint(item));
+        }
+    }
+}

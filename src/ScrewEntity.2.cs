@@ -1,0 +1,18 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class ScrewEntity : MonoBehaviour
+{
+    /// <summary>
+    /// Start runs once per object as a coroutine, before that object's first Update.
+    /// </summary>
+    private IEnumerator Start()
+    {
+        while(true)
+        {
+
+        yield return null;
+        }
+    }
+}

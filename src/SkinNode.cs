@@ -1,0 +1,62 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// m_contidion is private and has no SerializeField, so Unity never saves it. It is null after
+/// every load until SetCondition is called, so calls that depend on it have to wait until then.
+/// </summary>
+public class SkinNode : MonoBehaviour
+{
+    // Token: 0x06000121 RID: 289 RVA: 0x00005DE7B4 File Offset: 0x00005DE7B4
+    public void SetCondition(SkinCondition c)
+    {
+    }
+
+    // Token: 0x06000122 RID: 290 RVA: 0x00005DE9A4 File Offset: 0x00005DE9A4
+    public void SetNewUnlocked()
+    {
+    }
+
+    // Token: 0x06000123 RID: 291 RVA: 0x00005DE9C4 File Offset: 0x00005DE9C4
+    public SkinCondition GetCondition()
+    {
+        return null;
+    }
+
+    // Token: 0x06000124 RID: 292 RVA: 0x00005DE90C File Offset: 0x00005DE90C
+    public bool IsUsing()
+    {
+        bool result = default(bool);
+        return result;
+    }
+
+    // Token: 0x06000125 RID: 293 RVA: 0x00005DE874 File Offset: 0x00005DE874
+    public bool IsUnlocked()
+    {
+        bool result = default(bool);
+        return result;
+    }
+
+    // Token: 0x06000126 RID: 294 RVA: 0x00005DE9CC File Offset: 0x00005DE9CC
+    public void UpdateCondition()
+    {
+    }
+
+    // Token: 0x04000141 RID: 321
+    public int m_id;
+
+    // Token: 0x04000142 RID: 322
+    public Image m_icon;
+
+    // Token: 0x04000143 RID: 323
+    public GameObject m_tickIcon;
+
+    // Token: 0x04000144 RID: 324
+    private SkinCondition m_contidion;
+
+    // Token: 0x04000145 RID: 325
+    public GameObject m_newUnlockedText;
+
+    // Token: 0x04000146 RID: 326
+    public bool m_isSaw;
+}

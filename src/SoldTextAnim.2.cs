@@ -1,0 +1,18 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using TMPro;
+
+public class SoldTextAnim : MonoBehaviour
+{
+    private IEnumerator Start()
+    {
+        while(true)
+        {
+
+        // Disabling only this component leaves the loop running; deactivating the object stops it.
+        yield return null;
+        }
+    }
+
+}
