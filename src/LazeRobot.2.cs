@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class LazeRobot : MonoBehaviour
+public partial class LazeRobot : MonoBehaviour
 {
     private IEnumerator Start()
     {

@@ -5,7 +5,7 @@ using UnityEngine;
 /// Inspector. Any of them left empty is null at runtime.
 /// </summary>
 [Il2CppDummyDll.TokenAttribute(Token = "0x2000022")]
-public class LazeRobot : MonoBehaviour
+public partial class LazeRobot : MonoBehaviour
 {
     [Il2CppDummyDll.TokenAttribute(Token = "0x4000072")]
     [Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x18")]

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class ScrewEntity : MonoBehaviour
+public partial class ScrewEntity : MonoBehaviour
 {
     /// <summary>
     /// Start runs once per object as a coroutine, before that object's first Update.

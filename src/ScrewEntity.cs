@@ -7,7 +7,7 @@ using UnityEngine;
 /// so Unity still saves it. The private flags and timers are not saved and start at false or zero
 /// on load. OnShowScrew is an iterator, so its body runs only when it is passed to StartCoroutine.
 /// </summary>
-public class ScrewEntity : MonoBehaviour
+public partial class ScrewEntity : MonoBehaviour
 {
     /// <summary>
     /// Unity stores this enum in m_objDir as its integer value (Forward 0 to Right 3). Reordering

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using TMPro;
 
-public class SoldTextAnim : MonoBehaviour
+public partial class SoldTextAnim : MonoBehaviour
 {
     private IEnumerator Start()
     {

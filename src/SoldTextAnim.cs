@@ -5,7 +5,7 @@ using UnityEngine;
 /// OnEnable runs on every activation, not just the first, so re-enabling a reused object runs it
 /// again.
 /// </summary>
-public class SoldTextAnim : MonoBehaviour
+public partial class SoldTextAnim : MonoBehaviour
 {
     // Token: 0x06000128 RID: 296 RVA: 0x00005DE9E4 File Offset: 0x00005DE9E4
     private void OnEnable()

@@ -8,7 +8,7 @@ using TMPro;
 /// stays.
 /// </summary>
 [RequireComponent(typeof(RectTransform))]
-public class TextPopup : MonoBehaviour
+public partial class TextPopup : MonoBehaviour
 {
     private IEnumerator Start()
     {

@@ -7,7 +7,7 @@ using UnityEngine;
 /// change.
 /// </summary>
 [RequireComponent(typeof(CanvasGroup))]
-public class TextPopup : MonoBehaviour
+public partial class TextPopup : MonoBehaviour
 {
     // Token: 0x06000134 RID: 308 RVA: 0x00005E05C4 File Offset: 0x00005E05C4
     private void OnValidate()

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using UnityEngine;
 using MovHelper;
 
-public class TransfromMovHelper : MonoBehaviour
+public partial class TransfromMovHelper : MonoBehaviour
 {
     private IEnumerator Start()
     {

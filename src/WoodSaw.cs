@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class WoodSaw : MonoBehaviour
+public partial class WoodSaw : MonoBehaviour
 {
     public Animator m_animator;
     public Transform m_holder;
