@@ -33,9 +33,12 @@ public class FadeOutScreen : Singleton<FadeOutScreen>
 		}
 		else if (this.m_nFadeDir > 0 && this.m_fAlpha >= 1f)
 		{
-			// While an async load is still running, keep the screen covered and start no load.
+			// Once the screen is covered, a running async load may activate its scene, which takes
+			// the place of the pending load. Until it is done the screen stays covered.
 			if (this.m_async != null && !this.m_async.isDone)
 			{
+				this.m_async.allowSceneActivation = true;
+				this.m_sceneToLoad = string.Empty;
 				return;
 			}
 			// An empty name means no load is pending. It is cleared afterwards so the load fires

@@ -7,6 +7,7 @@ using UnityEngine;
 [Il2CppDummyDll.TokenAttribute(Token = "0x2000016")]
 public class FinalObject : MonoBehaviour
 {
+    public PathCreation.PathCreator m_pathCreator;
     [Il2CppDummyDll.TokenAttribute(Token = "0x4000042")]
     [Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x18")]
     private FinalObjectPart[] m_parts;

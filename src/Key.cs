@@ -113,4 +113,20 @@ public class Key : MonoBehaviour
         result = default(float);
         return result;
     }
+
+    /// <summary>
+    /// Makes the key one the saw can pick up.
+    /// </summary>
+    public void SetUp()
+    {
+        GetComponent<Collider>().enabled = true;
+    }
+
+    /// <summary>
+    /// Once picked up, the saw no longer touches the key.
+    /// </summary>
+    public void SetInactiveToPlayer()
+    {
+        GetComponent<Collider>().enabled = false;
+    }
 }

@@ -63,4 +63,6 @@ public class LCMovOnEnable : MonoBehaviour
 	private float m_factorVel;
 
 	private float m_desiredFactor;
+
+	public bool m_isShowed;
 }

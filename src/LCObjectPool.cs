@@ -207,6 +207,14 @@ public class LCObjectPool : MonoBehaviour
 		pool.SetUpPool(true);
 	}
 
+	/// <summary>
+	/// Keeps the pool's local position as its original one.
+	/// </summary>
+	public void SetOrgPos()
+	{
+		this.m_orgPos = base.transform.localPosition;
+	}
+
 	public GameObject m_prefab;
 
 	public int m_count;
@@ -216,6 +224,9 @@ public class LCObjectPool : MonoBehaviour
 	public bool m_autoReturn;
 
 	public bool m_visual;
+
+	[HideInInspector]
+	public Vector3 m_orgPos;
 
 	[HideInInspector]
 	public List<GameObject> m_list;

@@ -20,6 +20,24 @@ public class LevelEntity : MonoBehaviour
     [NonSerialized,HideInInspector]
     public List<SawObstacle> m_obstacles;
 
+    public LevelData m_levelData;
+
+    public WoodPart Woodpart;
+    public ObjectPart[] ListOfParts;
+    public Transform[] m_diamondPlacementList;
+    public Transform m_finishedCamPoint;
+    public bool m_hasKey;
+    public Key m_keyPrefab;
+    public Transform m_keyPos;
+    // The distance the saw has to go for the level to be won.
+    public float m_minProgressDistance;
+
+    // The level number of this prefab's data.
+    public int Level
+    {
+        get { return m_levelData.LevelNumber; }
+    }
+
     private float m_totalDistance;
     private float m_distancePass;
     #endregion
@@ -91,14 +109,14 @@ public class LevelEntity : MonoBehaviour
         if (p == null) return;
 
         // Shrinks the total so later percentages cover only the remaining parts.
-        m_totalDistance -= p.GetDistance();
+        m_totalDistance -= p.GetTotalDistance();
         
         // Cleared before the Destroy call so the previous-part reference is not left on a
         // destroyed object.
         if (m_prevPart != null && p == m_prevPart) m_prevPart = null;
-        if (LevelManager.mInstance.m_obstacle.Contains(p.m_sawObs))
+        if (m_obstacles.Contains(p.m_sawObs))
         {
-            LevelManager.mInstance.m_obstacle.Remove(p.m_sawObs);
+            m_obstacles.Remove(p.m_sawObs);
         }
         
         Destroy(p.gameObject);

@@ -235,9 +235,11 @@ public partial class LevelManager : MonoBehaviour
 		}
 		// Runs after m_screwCount is loaded, so the screw visibility matches the saved count.
 		UpdateScrew();
+		// OnGameReady hides the home menu at the first tap.
+		m_homeMenu = FindObjectOfType<UIHome>();
 	}
 
-	private void SpawnDiamonds(ObjectPart part)
+	private void SpawnDiamonds(LevelEntity part)
 	{
 		for (int i = 0; i < part.m_diamondPlacementList.Length; i++)
 		{
@@ -310,6 +312,7 @@ public partial class LevelManager : MonoBehaviour
 				{
 					m_mouseStartPos = Input.mousePosition;
 					WoodSaw.I.SetUp();
+					OnGameReady();
 				}
 				break;
 			case WoodSaw.State.Playing:
@@ -339,6 +342,10 @@ public partial class LevelManager : MonoBehaviour
 					float num3 = Time.deltaTime * 1f * num2;
 					num3 *= num;
 					m_sawDistance -= num3;
+					if (num3 > 0f && !m_isFirstCutStarted)
+					{
+						OnFirstCutStarted();
+					}
 					// Saw distance stays non-positive and at most 5.25 below the last cut
 					// distance. Larger negative values mean the saw has gone deeper.
 					m_sawDistance = Mathf.Clamp(m_sawDistance, m_lastSawCutDistance - 5.25f, 0f);
@@ -362,6 +369,11 @@ public partial class LevelManager : MonoBehaviour
 			// Runs every frame once a level exists, in any saw state. A distance of -3 with
 			// m_minProgressDistance 6 gives progress 0.5.
 			WoodSaw.I.SetProgress(1f - Mathf.Abs(m_sawDistance) / m_currLevel.m_minProgressDistance);
+			// Progress 0: the saw has gone the level's whole distance.
+			if (!m_isGameFinished && Mathf.Abs(m_sawDistance) >= m_currLevel.m_minProgressDistance)
+			{
+				Win();
+			}
 		}
 	}
 
@@ -449,6 +461,7 @@ public partial class LevelManager : MonoBehaviour
 
 	private void Win()
 	{
+		m_isGameFinished = true;
 		m_timer = 0f;
 		StartCoroutine(OnWin());
 	}
@@ -517,8 +530,15 @@ public partial class LevelManager : MonoBehaviour
 
 	private void Lose()
 	{
+		m_isGameFinished = true;
 		m_timer = 0f;
 		StartCoroutine(OnLose());
+	}
+
+	private void AddLevelUpCoin()
+	{
+		// BONUS_DIS_COINS for each unit of the distance the level asks the saw to go.
+		PlayerPrefsManager.AddCoins((int)(m_currLevel.m_minProgressDistance * BONUS_DIS_COINS));
 	}
 
 	private IEnumerator OnLose()
@@ -544,6 +564,11 @@ public partial class LevelManager : MonoBehaviour
 		{
 			AppLovinHelper.LoadReward();
 		}
+	}
+
+	private void LoadLevelScene()
+	{
+		LoadLevel.Load();
 	}
 
 	private IEnumerator OnUnlockGiftBox()
@@ -588,6 +613,16 @@ public partial class LevelManager : MonoBehaviour
 			}
 			AnalyticsManager.OnLevelFail("saw");
 			m_shakeTimer = 1f;
+			// Each hit takes a life; the last one loses the level.
+			if (!m_isGameFinished)
+			{
+				m_lifeHandler.OnLoseLife(MAX_HITS - m_hitCount);
+				m_hitCount++;
+				if (m_hitCount >= MAX_HITS)
+				{
+					Lose();
+				}
+			}
 		}
 	}
 

@@ -37,7 +37,7 @@ public class LoadLevel : MonoBehaviour
         CurrLevel = GetLevel(LoadLevel.GetLevelID());
         CurrLevel.gameObject.SetActive(true);
 
-        GameManager.Instance.Init(CurrLevel);
+        GameManager.I.Init(CurrLevel);
         Managers.Player.SetUp();
 #endif
         OnLoadLevel();
@@ -49,7 +49,7 @@ public class LoadLevel : MonoBehaviour
 
         GameObject go = GameObject.Instantiate(this.GetLevel(level).gameObject, Vector3.zero, Quaternion.identity);
         LoadLevel.CurrLevel = go.GetComponent<LevelEntity>();
-        GameManager.Instance.Init(CurrLevel);
+        GameManager.I.Init(CurrLevel);
     }
 
 

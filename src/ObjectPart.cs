@@ -38,6 +38,22 @@ public class ObjectPart : MonoBehaviour
     [HideInInspector]
     public Vector2[] m_worldPoints;
 
+    public PathCreation.PathCreator m_pathCreator;
+    public SawObstacle m_sawObs;
+
+    [System.NonSerialized]
+    [HideInInspector]
+    public float m_distancePassed;
+    [System.NonSerialized]
+    [HideInInspector]
+    public float m_distance;
+    [System.NonSerialized]
+    [HideInInspector]
+    public Mesh m_mesh;
+    [System.NonSerialized]
+    [HideInInspector]
+    public MeshFilter m_meshFilter;
+
 
 
     /// <summary>
@@ -93,7 +109,19 @@ public class ObjectPart : MonoBehaviour
 
     public Vector3 GetWorldPos(float dis, bool loop = false)
     {
-        return Vector3.zero;
+        // Walks the line in its local units like GetIndexFromDistance; before the start gives the
+        // begin point, past the end the end point, and loop wraps the distance by the length.
+        LineRenderer line = m_line.m_lineRenderer;
+        if (loop)
+            dis = Mathf.Repeat(dis, m_line.GetLength());
+        int index = m_line.GetIndexFromLength(dis);
+        if (dis <= 0 || index >= line.positionCount - 1)
+            return m_line.GetWorldPos(line.GetPosition(index));
+        for (int i = 0; i < index; i++)
+            dis -= (line.GetPosition(i + 1) - line.GetPosition(i)).magnitude;
+        Vector3 p0 = line.GetPosition(index);
+        Vector3 p1 = line.GetPosition(index + 1);
+        return m_line.GetWorldPos(p0 + (p1 - p0).normalized * dis);
     }
 
     public Vector3 GetBeginPos()
@@ -118,7 +146,7 @@ public class ObjectPart : MonoBehaviour
 
     public float GetTotalDistance()
     {
-        return 0.1f;
+        return m_pathCreator.path.length;
     }
     /// <summary>
     /// In play mode the length is tripled; in the editor it is divided by localScale.x, e.g. length
@@ -303,6 +331,26 @@ public class ObjectPart : MonoBehaviour
     public bool IsFinished()
     {
         return false;
+    }
+
+    /// <summary>
+    /// The ID is the number after the one underscore in this part's name, as LevelEntity reads its own.
+    /// </summary>
+    public int GetIDFromName()
+    {
+        string[] t = gameObject.name.Split('_');
+        if (t.Length == 2)
+            return int.Parse(t[1]);
+        Debug.LogError("FAIL TO GET ID FROM THE NAME");
+        return -1;
+    }
+
+    /// <summary>
+    /// The cached references are not serialized, so the level caches them at start as the editor does.
+    /// </summary>
+    public void OnAfterLevelStart()
+    {
+        OnValidate();
     }
 
     /// <summary>

@@ -154,11 +154,39 @@ public class ResourcesManager : MonoBehaviour
     public Sprite GetBottleIcon(int id)
     {
         // id must be a valid index into m_laserCondition.
-        return m_laserCondition[id].m_resultGO;
+        return m_laserCondition[id].m_icon;
     }
     public Sprite GetCurrCharacterIcon()
     {
         // GameSettings.SkinIndex must be a valid index into m_skinsCondition.
-        return m_skinsCondition[GameSettings.SkinIndex].m_resultGO;
+        return m_skinsCondition[GameSettings.SkinIndex].m_icon;
+    }
+
+    /// <summary>
+    /// First locked skin, or -1 when every skin is unlocked.
+    /// </summary>
+    public int GetNextSawUnlock()
+    {
+        List<int> locked = GetLockedSkinList();
+        return locked.Count > 0 ? locked[0] : -1;
+    }
+
+    public int GetNextLaserUnlock()
+    {
+        List<int> locked = GetLockedLaserList();
+        return locked.Count > 0 ? locked[0] : -1;
+    }
+
+    /// <summary>
+    /// Start of the last ten skins: the shop adds 0-9 to it.
+    /// </summary>
+    public int GetSawInfinityUnlockedIndex()
+    {
+        return m_skinsCondition.Length - 10;
+    }
+
+    public int GetLaserInfinityUnlockedIndex()
+    {
+        return m_laserCondition.Length - 10;
     }
 }

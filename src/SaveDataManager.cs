@@ -26,6 +26,11 @@ public static class SaveDataManager
 		return PlayerPrefs.GetInt("Diamonds", 0);
 	}
 
+	public static void AddDiamond()
+	{
+		PlayerPrefs.SetInt("Diamonds", GetDiamondNumber() + 1);
+	}
+
 	/// <summary>
 	/// The number of diamonds that counts as all of them collected.
 	/// </summary>

@@ -31,6 +31,16 @@ public class ScrewDriller : MonoBehaviour
     {
     }
 
+    /// <summary>
+    /// Puts the driller at pos with its screw down; on a ramp it slides down under gravity.
+    /// </summary>
+    public void Setup(Vector3 pos, bool inRamp)
+    {
+        transform.position = pos;
+        m_rgBody.useGravity = inRamp;
+        m_screwDown.gameObject.SetActive(true);
+    }
+
     // Token: 0x04000117 RID: 279
     public Rigidbody m_rgBody;
 
@@ -48,4 +58,6 @@ public class ScrewDriller : MonoBehaviour
 
     // Token: 0x0400011C RID: 284
     private bool m_isStopping;
+
+    public Transform m_screwDown;
 }

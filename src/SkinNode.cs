@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -40,6 +41,30 @@ public class SkinNode : MonoBehaviour
     // Token: 0x06000126 RID: 294 RVA: 0x00005DE9CC File Offset: 0x00005DE9CC
     public void UpdateCondition()
     {
+    }
+
+    /// <summary>
+    /// Shows the tick when this node is the selected skin, hides it otherwise.
+    /// </summary>
+    public void UpdateStatus(bool selected)
+    {
+        m_tickIcon.SetActive(selected);
+    }
+
+    public void ShowBounce()
+    {
+        StartCoroutine(OnBounce());
+    }
+
+    // The node pops to 1.2 times its size and shrinks back to 1 over 0.2 s.
+    private IEnumerator OnBounce()
+    {
+        for (float t = 0f; t < 0.2f; t += Time.deltaTime)
+        {
+            transform.localScale = Vector3.one * (1.2f - t);
+            yield return null;
+        }
+        transform.localScale = Vector3.one;
     }
 
     // Token: 0x04000141 RID: 321

@@ -6,6 +6,9 @@ using MovHelper;
 
 public partial class TransfromMovHelper : MonoBehaviour
 {
+    public Transform m_destination;
+    public Transform m_target;
+
     private IEnumerator Start()
     {
 

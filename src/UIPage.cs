@@ -17,10 +17,13 @@ public class UIPage : PreSet
 
 	public override void Awake()
 	{
+		SetUp(false);
+		UpdateButtonOnClickedListenter();
 	}
 
 	public override void SetUp(bool editor)
 	{
+		m_buttons = GetComponentsInChildren<Button>(true);
 	}
 
 	/// <summary>
@@ -100,6 +103,11 @@ public class UIPage : PreSet
 
 	public void UpdateButtonOnClickedListenter(bool reset = false)
 	{
+		foreach (Button button in m_buttons)
+		{
+			Button b = button;
+			b.onClick.AddListener(delegate { OnButtonClicked(ref b); });
+		}
 	}
 
 	/// <summary>

@@ -10,7 +10,7 @@ public class UITipHandler : MonoBehaviour
     private const string HOLD_TO_SCREW_TEXT = "HOLD TO SCREW!";
     private const string DRAG_TO_PAINT_TEXT = "DRAG LEFT TO SPRAY!";
     public TMP_Text m_tipText;
-    public LCUIMovOnEnable m_movHelper;
+    public LCMovOnEnable m_movHelper;
 
     private void Awake()
     {

@@ -9,6 +9,8 @@ public class WoodObject : LCOnValidate
     [System.NonSerialized]
     [HideInInspector]
     public ObjectPart[] m_objects;
+
+    public PathCreation.PathCreator path;
     
 
     public void SetUp()

@@ -31,6 +31,7 @@ public partial class WoodSaw : MonoBehaviour
 
     private void Awake()
     {
+        I = this;
         m_oldPos = transform.position;
         // Saw indices 0–9 map to skin 0, and 10 and above to skin 1.
         if (PlayerPrefsManager.GetCurrentSaw() <= 9)

@@ -109,7 +109,8 @@ namespace WELROFEN
 
 		public virtual void TransactionsRestored(bool success)
 		{
-
+			// A restore ends like a purchase: the loading indicator is hidden.
+			UIHandler.Instance.HideGlobalLoadingIndicator();
 		}
 
 		private void RegisterIAPCallBack()

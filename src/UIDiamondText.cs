@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The diamond counter of the level screen.
+/// </summary>
+public class UIDiamondText : MonoBehaviour
+{
+}

@@ -1,0 +1,48 @@
+// Stand-in of the Unity engine: Vector4, a 4D vector (Color converts to and from it).
+using System;
+using System.Globalization;
+
+namespace UnityEngine
+{
+    public struct Vector4 : IEquatable<Vector4>
+    {
+        public float x;
+        public float y;
+        public float z;
+        public float w;
+
+        public Vector4(float x, float y, float z, float w)
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+            this.w = w;
+        }
+
+        public float sqrMagnitude { get { return x * x + y * y + z * z + w * w; } }
+        public float magnitude { get { return (float)Math.Sqrt(sqrMagnitude); } }
+
+        public static Vector4 MoveTowards(Vector4 current, Vector4 target, float maxDistanceDelta)
+        {
+            Vector4 toVector = target - current;
+            float sqDist = toVector.sqrMagnitude;
+            if (sqDist == 0f || (maxDistanceDelta >= 0f && sqDist <= maxDistanceDelta * maxDistanceDelta))
+                return target;
+            return current + toVector / (float)Math.Sqrt(sqDist) * maxDistanceDelta;
+        }
+
+        public static Vector4 operator +(Vector4 a, Vector4 b) { return new Vector4(a.x + b.x, a.y + b.y, a.z + b.z, a.w + b.w); }
+        public static Vector4 operator -(Vector4 a, Vector4 b) { return new Vector4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w); }
+        public static Vector4 operator *(Vector4 a, float d) { return new Vector4(a.x * d, a.y * d, a.z * d, a.w * d); }
+        public static Vector4 operator /(Vector4 a, float d) { return new Vector4(a.x / d, a.y / d, a.z / d, a.w / d); }
+
+        // Unity compares vectors approximately: equal when the difference is shorter than 1e-5.
+        public static bool operator ==(Vector4 a, Vector4 b) { return (a - b).sqrMagnitude < 1e-5f * 1e-5f; }
+        public static bool operator !=(Vector4 a, Vector4 b) { return !(a == b); }
+
+        public bool Equals(Vector4 other) { return x.Equals(other.x) && y.Equals(other.y) && z.Equals(other.z) && w.Equals(other.w); }
+        public override bool Equals(object other) { return other is Vector4 && Equals((Vector4)other); }
+        public override int GetHashCode() { return HashCode.Combine(x, y, z, w); }
+        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2}, {3:F2})", x, y, z, w); }
+    }
+}
