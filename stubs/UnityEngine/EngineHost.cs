@@ -35,7 +35,6 @@ namespace UnityEngine
             s_resources.Clear();
             PlayerPrefs.DeleteAll();
             Time.s_time = 0;
-            Time.s_unscaledTime = 0;
             Time.s_deltaTime = 0f;
             Time.s_unscaledDeltaTime = 0f;
             Time.s_frameCount = 0;
@@ -58,7 +57,6 @@ namespace UnityEngine
             Time.s_unscaledDeltaTime = deltaTime;
             Time.s_deltaTime = deltaTime * Time.timeScale;
             Time.s_time += Time.s_deltaTime;
-            Time.s_unscaledTime += deltaTime;
             s_inFrame = true;
             foreach (AsyncOperation op in s_operations.ToArray())
                 if (op.allowSceneActivation && op.m_frame < Time.s_frameCount) op.Complete();

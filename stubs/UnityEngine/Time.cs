@@ -4,7 +4,6 @@ namespace UnityEngine
     public static class Time
     {
         internal static double s_time;
-        internal static double s_unscaledTime;
         internal static float s_deltaTime;
         internal static float s_unscaledDeltaTime;
         internal static int s_frameCount;
