@@ -22,12 +22,9 @@ namespace GleyMarket
 {
     public static class Product
     {
-        // Set by the host; when null the application identifier is used.
-        public static string ProductIdentifier;
-
         public static string GetProductIdentifier()
         {
-            return ProductIdentifier ?? Application.identifier;
+            return Application.identifier;
         }
     }
 }

@@ -5,12 +5,10 @@ using UnityEngine;
 
 namespace PathCreation
 {
-    // What a distance outside 0..length means: Loop wraps, Reverse goes back and forth, Stop clamps.
+    // What a distance outside 0..length means: Loop wraps.
     public enum EndOfPathInstruction
     {
-        Loop,
-        Reverse,
-        Stop
+        Loop
     }
 
     public class PathCreator : MonoBehaviour
@@ -95,9 +93,6 @@ namespace PathCreation
             {
                 case EndOfPathInstruction.Loop:
                     return dst - Mathf.Floor(dst / len) * len;
-                case EndOfPathInstruction.Reverse:
-                    float back = dst - Mathf.Floor(dst / (2 * len)) * 2 * len;
-                    return back <= len ? back : 2 * len - back;
                 default:
                     return Mathf.Clamp(dst, 0, len);
             }

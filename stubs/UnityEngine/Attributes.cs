@@ -17,22 +17,16 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
     public class HeaderAttribute : Attribute
     {
-        public readonly string header;
-
         public HeaderAttribute(string header)
         {
-            this.header = header;
         }
     }
 
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
     public sealed class ContextMenu : Attribute
     {
-        public readonly string menuItem;
-
         public ContextMenu(string itemName)
         {
-            menuItem = itemName;
         }
     }
 
@@ -40,25 +34,10 @@ namespace UnityEngine
     public sealed class RequireComponent : Attribute
     {
         public Type m_Type0;
-        public Type m_Type1;
-        public Type m_Type2;
 
         public RequireComponent(Type requiredComponent)
         {
             m_Type0 = requiredComponent;
-        }
-
-        public RequireComponent(Type requiredComponent, Type requiredComponent2)
-        {
-            m_Type0 = requiredComponent;
-            m_Type1 = requiredComponent2;
-        }
-
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3)
-        {
-            m_Type0 = requiredComponent;
-            m_Type1 = requiredComponent2;
-            m_Type2 = requiredComponent3;
         }
     }
 

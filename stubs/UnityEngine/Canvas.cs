@@ -3,14 +3,9 @@ namespace UnityEngine
 {
     public class Canvas : Behaviour
     {
-        public int sortingOrder { get; set; }
-        public bool overrideSorting { get; set; }
     }
 
     public class CanvasGroup : Behaviour
     {
-        public float alpha { get; set; } = 1f;
-        public bool interactable { get; set; } = true;
-        public bool blocksRaycasts { get; set; } = true;
     }
 }

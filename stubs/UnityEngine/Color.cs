@@ -19,18 +19,7 @@ namespace UnityEngine
             this.a = a;
         }
 
-        public Color(float r, float g, float b) : this(r, g, b, 1f)
-        {
-        }
-
         public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
-
-        /// <summary>t is clamped to 0..1.</summary>
-        public static Color Lerp(Color a, Color b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
-        }
 
         public static implicit operator Vector4(Color c) { return new Vector4(c.r, c.g, c.b, c.a); }
         public static implicit operator Color(Vector4 v) { return new Color(v.x, v.y, v.z, v.w); }

@@ -31,11 +31,6 @@ namespace UnityEngine
             return m_gameObject.GetComponent<T>();
         }
 
-        public Component GetComponent(Type type)
-        {
-            return m_gameObject.GetComponent(type);
-        }
-
         public T GetComponentInChildren<T>(bool includeInactive = false)
         {
             return m_gameObject.GetComponentInChildren<T>(includeInactive);
@@ -119,11 +114,6 @@ namespace UnityEngine
             EngineHost.s_coroutines.Add(c);
             c.Resume();
             return c;
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null) routine.m_done = true;
         }
 
         public void StopAllCoroutines()

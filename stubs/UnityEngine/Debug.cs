@@ -6,16 +6,6 @@ namespace UnityEngine
 {
     public static class Debug
     {
-        public static void Log(object message)
-        {
-            Console.Error.WriteLine(message);
-        }
-
-        public static void LogFormat(string format, params object[] args)
-        {
-            Log(string.Format(format, args));
-        }
-
         public static void LogWarning(object message)
         {
             Console.Error.WriteLine("Warning: " + message);

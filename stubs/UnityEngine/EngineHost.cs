@@ -18,7 +18,6 @@ namespace UnityEngine
         internal static readonly List<Object> s_pendingDestroy = new List<Object>();
         internal static readonly List<Coroutine> s_coroutines = new List<Coroutine>();
         internal static readonly List<AsyncOperation> s_operations = new List<AsyncOperation>();
-        internal static readonly List<KeyValuePair<string, Object>> s_resources = new List<KeyValuePair<string, Object>>();
         internal static bool s_inFrame;
         private static readonly Dictionary<string, MethodInfo> s_messages = new Dictionary<string, MethodInfo>();
 
@@ -32,7 +31,6 @@ namespace UnityEngine
             s_pendingDestroy.Clear();
             s_coroutines.Clear();
             s_operations.Clear();
-            s_resources.Clear();
             PlayerPrefs.DeleteAll();
             Time.s_time = 0;
             Time.s_deltaTime = 0f;
@@ -118,12 +116,6 @@ namespace UnityEngine
         public static void SetInternetReachable(bool reachable)
         {
             Application.s_reachability = reachable ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
-        }
-
-        // Registers an asset that Resources.LoadAll finds under this path (or a parent folder of it).
-        public static void AddResource(string path, Object asset)
-        {
-            s_resources.Add(new KeyValuePair<string, Object>(path, asset));
         }
 
         private static void SendToRunning(List<MonoBehaviour> all, string message)

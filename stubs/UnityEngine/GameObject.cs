@@ -63,8 +63,7 @@ namespace UnityEngine
         public Component AddComponent(Type componentType)
         {
             foreach (RequireComponent r in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type req in new Type[] { r.m_Type0, r.m_Type1, r.m_Type2 })
-                    if (req != null && (object)GetComponent(req) == null) AddComponent(req);
+                if (r.m_Type0 != null && (object)GetComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
             if (typeof(Transform).IsAssignableFrom(componentType))
             {
                 if (!componentType.IsInstanceOfType(m_transform)) ReplaceTransform(componentType);

@@ -15,59 +15,17 @@ namespace UnityEngine
 
         public Vector3 origin { get { return m_origin; } set { m_origin = value; } }
         public Vector3 direction { get { return m_direction; } set { m_direction = value.normalized; } }
-
-        public Vector3 GetPoint(float distance) { return m_origin + m_direction * distance; }
     }
 
     public struct Plane
     {
-        private Vector3 m_normal;
-        private float m_distance;
-
-        public Plane(Vector3 inNormal, Vector3 inPoint)
-        {
-            m_normal = inNormal.normalized;
-            m_distance = -Vector3.Dot(m_normal, inPoint);
-        }
-
-        public Plane(Vector3 inNormal, float d)
-        {
-            m_normal = inNormal.normalized;
-            m_distance = d;
-        }
-
-        /// <summary>
-        /// enter = distance along the ray to the plane; true only when the plane lies ahead.
-        /// A ray parallel to the plane gives false with enter 0.
-        /// </summary>
-        public bool Raycast(Ray ray, out float enter)
-        {
-            float vdot = Vector3.Dot(ray.direction, m_normal);
-            float ndot = -Vector3.Dot(ray.origin, m_normal) - m_distance;
-            if (Mathf.Approximately(vdot, 0f))
-            {
-                enter = 0f;
-                return false;
-            }
-            enter = ndot / vdot;
-            return enter > 0f;
-        }
     }
 
     public struct Rect
     {
         public Rect(float x, float y, float width, float height)
         {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
         }
-
-        public float x { get; set; }
-        public float y { get; set; }
-        public float width { get; set; }
-        public float height { get; set; }
     }
 
     public struct RaycastHit

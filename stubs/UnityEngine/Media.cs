@@ -15,11 +15,7 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        // The stand-in's own record (not Unity API): triggers set and not yet reset.
-        public readonly HashSet<string> PendingTriggers = new HashSet<string>();
-
-        public void SetTrigger(string name) { PendingTriggers.Add(name); }
-        public void ResetTrigger(string name) { PendingTriggers.Remove(name); }
+        public void ResetTrigger(string name) { }
     }
 
     public struct AnimatorStateInfo
@@ -32,16 +28,9 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip { get; set; }
-        public bool loop { get; set; }
-        public float volume { get; set; } = 1f;
-        public bool isPlaying { get; private set; }
-
         // The stand-in's own record (not Unity API): the clips given to PlayOneShot, in order.
         public readonly List<AudioClip> PlayedOneShots = new List<AudioClip>();
 
-        public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
         public void PlayOneShot(AudioClip clip) { PlayedOneShots.Add(clip); }
     }
 

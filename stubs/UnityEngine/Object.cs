@@ -177,13 +177,6 @@ namespace UnityEngine
             dt.localPosition = st.localPosition;
             dt.localRotation = st.localRotation;
             dt.localScale = st.localScale;
-            RectTransform srt = st as RectTransform;
-            if ((object)srt != null)
-            {
-                RectTransform drt = (RectTransform)dt;
-                drt.anchoredPosition = srt.anchoredPosition;
-                drt.sizeDelta = srt.sizeDelta;
-            }
             foreach (Component c in src.m_components)
             {
                 if (c is Transform) continue;

@@ -7,16 +7,8 @@ namespace UnityEngine
     [Flags]
     public enum RigidbodyConstraints
     {
-        None = 0,
         FreezePositionX = 2,
-        FreezePositionY = 4,
-        FreezePositionZ = 8,
-        FreezeRotationX = 16,
-        FreezeRotationY = 32,
-        FreezeRotationZ = 64,
-        FreezePosition = 14,
-        FreezeRotation = 112,
-        FreezeAll = 126
+        FreezeRotation = 112
     }
 
     public class Rigidbody : Component
@@ -27,18 +19,16 @@ namespace UnityEngine
         public bool isKinematic { get; set; }
         public RigidbodyConstraints constraints { get; set; }
 
-        // The stand-in's own record (not Unity API): the sum of every force / torque added.
+        // The stand-in's own record (not Unity API): the sum of every force added.
         public Vector3 AddedForce;
-        public Vector3 AddedTorque;
 
         public void AddForce(Vector3 force) { AddedForce += force; }
-        public void AddTorque(Vector3 torque) { AddedTorque += torque; }
+        public void AddTorque(Vector3 torque) { }
     }
 
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isTrigger { get; set; }
     }
 
     public class MeshCollider : Collider

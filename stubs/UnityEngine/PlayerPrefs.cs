@@ -29,34 +29,14 @@ namespace UnityEngine
             s_values[key] = value;
         }
 
-        public static string GetString(string key, string defaultValue = "")
-        {
-            object v;
-            return s_values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
-        }
-
-        public static void SetString(string key, string value)
-        {
-            s_values[key] = value;
-        }
-
         public static bool HasKey(string key)
         {
             return s_values.ContainsKey(key);
         }
 
-        public static void DeleteKey(string key)
-        {
-            s_values.Remove(key);
-        }
-
         public static void DeleteAll()
         {
             s_values.Clear();
-        }
-
-        public static void Save()
-        {
         }
     }
 }

@@ -168,23 +168,7 @@ namespace UnityEngine
             return Normalize(new Quaternion(a.x * ka + b.x * kb, a.y * ka + b.y * kb, a.z * ka + b.z * kb, a.w * ka + b.w * kb));
         }
 
-        /// <summary>Normalized linear interpolation along the shorter arc; t is clamped to 0..1.</summary>
-        public static Quaternion Lerp(Quaternion a, Quaternion b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            float kb = Dot(a, b) < 0f ? -t : t;
-            float ka = 1f - t;
-            return Normalize(new Quaternion(a.x * ka + b.x * kb, a.y * ka + b.y * kb, a.z * ka + b.z * kb, a.w * ka + b.w * kb));
-        }
-
         public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
-
-        /// <summary>Angle in degrees between two rotations, 0..180.</summary>
-        public static float Angle(Quaternion a, Quaternion b)
-        {
-            float dot = Math.Min(Math.Abs(Dot(a, b)), 1f);
-            return dot > 1f - 1e-6f ? 0f : (float)Math.Acos(dot) * 2f * Mathf.Rad2Deg;
-        }
 
         /// <summary>lhs applied after rhs.</summary>
         public static Quaternion operator *(Quaternion lhs, Quaternion rhs)

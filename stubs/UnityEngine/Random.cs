@@ -1,11 +1,9 @@
-// Stand-in of the Unity engine: Random, backed by a System.Random that InitState can seed.
+// Stand-in of the Unity engine: Random, backed by a System.Random.
 namespace UnityEngine
 {
     public static class Random
     {
         private static System.Random s_rng = new System.Random();
-
-        public static void InitState(int seed) { s_rng = new System.Random(seed); }
 
         /// <summary>A float in 0..1, both ends included.</summary>
         public static float value { get { return s_rng.Next(0x1000001) / (float)0x1000000; } }

@@ -92,8 +92,7 @@ namespace UnityEngine
 
     public enum TextureWrapMode
     {
-        Repeat,
-        Clamp
+        Clamp = 1
     }
 
     public class Texture : Object
@@ -120,9 +119,7 @@ namespace UnityEngine
 
         public void SetPixel(int x, int y, Color color) { m_pixels[y * m_width + x] = color; }
 
-        public Color GetPixel(int x, int y) { return m_pixels[y * m_width + x]; }
-
-        /// <summary>Nothing to upload: the pixels are already what GetPixel reads.</summary>
+        /// <summary>Nothing to upload: the pixels are already held here.</summary>
         public void Apply()
         {
         }
@@ -144,24 +141,14 @@ namespace UnityEngine
     {
     }
 
-    /// <summary>IMGUI: holds the draw state and records the last DrawTexture call.</summary>
+    /// <summary>IMGUI: holds the draw state.</summary>
     public static class GUI
     {
         public static Color color { get; set; } = Color.white;
         public static int depth { get; set; }
 
-        // The stand-in's own record of the last DrawTexture call (not Unity API).
-        public static Rect LastDrawnRect;
-        public static Texture LastDrawnTexture;
-        public static Color LastDrawnColor;
-        public static int LastDrawnDepth;
-
         public static void DrawTexture(Rect position, Texture image)
         {
-            LastDrawnRect = position;
-            LastDrawnTexture = image;
-            LastDrawnColor = color;
-            LastDrawnDepth = depth;
         }
     }
 }

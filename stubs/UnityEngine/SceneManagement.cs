@@ -38,8 +38,6 @@ namespace UnityEngine
 
         public bool isDone { get { return m_isDone; } }
 
-        public float progress { get { return m_isDone ? 1f : 0.9f; } }
-
         internal void Complete()
         {
             m_isDone = true;

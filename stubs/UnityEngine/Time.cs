@@ -15,7 +15,5 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get { return s_unscaledDeltaTime; } }
 
         public static float timeScale { get; set; } = 1f;
-
-        public static int frameCount { get { return s_frameCount; } }
     }
 }

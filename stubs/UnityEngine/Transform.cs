@@ -137,9 +137,5 @@ namespace UnityEngine
         internal RectTransform()
         {
         }
-
-        public Vector2 anchoredPosition { get; set; }
-
-        public Vector2 sizeDelta { get; set; }
     }
 }

@@ -31,7 +31,6 @@ namespace UnityEngine.UI
 
     public class Selectable : UIBehaviour
     {
-        public bool interactable { get; set; } = true;
     }
 
     public class Button : Selectable

@@ -1,6 +1,5 @@
 // Stand-in of the Unity engine: Vector4, a 4D vector (Color converts to and from it).
 using System;
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -20,7 +19,6 @@ namespace UnityEngine
         }
 
         public float sqrMagnitude { get { return x * x + y * y + z * z + w * w; } }
-        public float magnitude { get { return (float)Math.Sqrt(sqrMagnitude); } }
 
         public static Vector4 MoveTowards(Vector4 current, Vector4 target, float maxDistanceDelta)
         {
@@ -43,6 +41,5 @@ namespace UnityEngine
         public bool Equals(Vector4 other) { return x.Equals(other.x) && y.Equals(other.y) && z.Equals(other.z) && w.Equals(other.w); }
         public override bool Equals(object other) { return other is Vector4 && Equals((Vector4)other); }
         public override int GetHashCode() { return HashCode.Combine(x, y, z, w); }
-        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2}, {3:F2})", x, y, z, w); }
     }
 }
