@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Plays level 1 with scripted touches and prints what the game shows.
+/// Plays level 1 with scripted touches and prints what the game shows, up to the next level.
 /// </summary>
 public static class Program
 {
@@ -70,7 +70,7 @@ public static class Program
 		Console.WriteLine(level.m_lvlCompletedText.text);
 		Console.WriteLine("Diamonds " + SaveDataManager.GetDiamondNumber() + ", keys " + SaveDataManager.GetUnlockedKeyCount() + ", coins " + UIWin.I.m_txtCoins.text);
 		level.NextLevel();
-		Console.WriteLine("Next level loads " + EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1]);
+		Console.WriteLine("Next level loads " + EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1] + " to play level " + LoadLevel.GetLevelID());
 		return EngineHost.LoggedErrors.Count == 0 ? 0 : 1;
 	}
 

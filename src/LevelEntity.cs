@@ -45,6 +45,11 @@ public class LevelEntity : MonoBehaviour
     #region FUNCTION
     public void SetUp()
     {
+        // The wood and final objects are on this object or under it, and so are its obstacles.
+        m_woodObj = GetComponentInChildren<WoodObject>();
+        m_finalObj = GetComponentInChildren<FinalObject>();
+        m_obstacles = new List<SawObstacle>(GetComponentsInChildren<SawObstacle>());
+
         // The starting part is the ObjectPart on the parent of the wood object's path.
         m_currPart = m_woodObj.path.gameObject.transform.parent.GetComponent< ObjectPart>();
         
@@ -59,12 +64,12 @@ public class LevelEntity : MonoBehaviour
     public Vector3 GetSawPos(float dis, bool updateLine)
     {
         // Once the current part is used up, it becomes the previous part and lookup moves to the
-        // ID after the one parsed from this object's name.
+        // ID after the current part's.
         if (m_currPart.m_distancePassed >= m_currPart.m_pathCreator.path.length)
         {
             m_prevPart = m_currPart;
             
-            int idNext = GetIDFromName();
+            int idNext = m_currPart.GetIDFromName();
             idNext += 1;
 
             m_currPart = GetPartByID(idNext);
@@ -173,8 +178,8 @@ public class LevelEntity : MonoBehaviour
 
     public ObjectPart GetPartByID(int id)
     {
-        // Each child of this transform must have at least one child whose first child holds the
-        // ObjectPart.
+        // Each child of this transform must have at least one child; entries whose first child
+        // holds no ObjectPart are passed over.
         Transform t = m_woodObj.path.gameObject.transform.parent.parent;
 
         Component[] co = new Component[t.childCount];
@@ -185,7 +190,7 @@ public class LevelEntity : MonoBehaviour
 
         for (int i = 0; i < co.Length; i++)
         {
-            if (((ObjectPart) co[i]).GetIDFromName() == id)
+            if (co[i] != null && ((ObjectPart) co[i]).GetIDFromName() == id)
             {
                 return (ObjectPart) co[i];
             }
@@ -255,9 +260,9 @@ public class LevelEntity : MonoBehaviour
 
     public int GetIDFromName()
     {
-        // The name needs exactly one underscore, as in "Level_12", which gives 12. A suffix that
-        // is not a number makes int.Parse throw.
-        String[] t = this.gameObject.name.Split('_');
+        // The name without the clone mark needs exactly one underscore, as in "Level_12" or
+        // "Level_12(Clone)", which give 12.
+        String[] t = GF.Short(this.gameObject.name).Split('_');
         if (t.Length == 2)
         {
             return int.Parse(t[1]);

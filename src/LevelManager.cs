@@ -320,6 +320,7 @@ public partial class LevelManager : MonoBehaviour
 				{
 					m_mouseStartPos = Input.mousePosition;
 					m_isTouched = true;
+					m_saw.m_isVisible = true;
 					m_stateTimer = 0f;
 				}
 				else if (Input.GetMouseButtonUp(0))
@@ -519,6 +520,8 @@ public partial class LevelManager : MonoBehaviour
 		{
 			UIIngame.I.m_nextLevelButton.gameObject.SetActive(value: true);
 		}
+		// Raised after both reads above, so NextLevel loads the next level.
+		SaveDataManager.IncreaseLevel22();
 		AchievementManager.I.CheckAchievement("Serial Killer");
 		UIIngame.I.ResetDesctoyButton();
 		// The interstitial is shown only when no first cut was started.

@@ -82,8 +82,7 @@ public class ObjectPart : MonoBehaviour
     //set up
     public void SetUp()
     {
-        // Copies the line positions into world space. m_worldPoints gets the same length but is
-        // not filled here.
+        // Copies the line positions into world space; m_worldPoints holds their x and y.
         SplineComputer path = m_line.m_path;
         m_points = new Vector3[m_line.m_lineRenderer.positionCount];
         for (int i = 0; i < m_line.m_lineRenderer.positionCount; i++)
@@ -91,6 +90,8 @@ public class ObjectPart : MonoBehaviour
             m_points[i] = m_line.GetWorldPos(m_line.m_lineRenderer.GetPosition(i));
         }
         m_worldPoints = new Vector2[m_points.Length];
+        for (int i = 0; i < m_points.Length; i++)
+            m_worldPoints[i] = m_points[i];
     }
     //run
     public void Run(float dis)

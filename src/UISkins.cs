@@ -199,6 +199,7 @@ public class UISkins : UIPage
                         int curSaw = PlayerPrefsManager.GetCurrentSaw();
                         m_skinNodes[curSaw].UpdateStatus(false);
                         PlayerPrefsManager.SetCurrentSaw(_gotoSaw);
+                        GameSettings.UnlockedSkin(_gotoSaw);
                         m_skinNodes[_gotoSaw].UpdateStatus(true);
                     }
                     else
@@ -215,6 +216,7 @@ public class UISkins : UIPage
                         int curLaser = PlayerPrefsManager.GetCurrentLaser();
                         m_laserNodes[curLaser].UpdateStatus(false);
                         PlayerPrefsManager.SetCurrentLaser(_gotoLaser);
+                        GameSettings.UnlockedLaser(_gotoLaser);
                         m_laserNodes[_gotoLaser].UpdateStatus(true);
                     }
                     else

@@ -73,7 +73,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void DragSawsDeeperHoldTurnsCameraAndReleaseHidesSaw()
+	public void DragSawsDeeperHoldTurnsCameraReleaseHidesSawAndPressShowsIt()
 	{
 		EngineHost.Reset();
 		LevelManager lm = Play(screws: 1);
@@ -94,12 +94,14 @@ public class LevelTests
 		Assert.Equal(0.8f, WoodSaw.I.m_progress, 3);
 		Touch(1000f, false, 1);
 		Assert.False(lm.m_saw.m_isVisible);
+		Touch(1000f, true, 1);
+		Assert.True(lm.m_saw.m_isVisible);
 	}
 
 	[Theory]
 	[InlineData(0, true)]
 	[InlineData(50, false)]
-	public void CuttingTheWholeDistanceWinsOnce(int playerLevel, bool nextButton)
+	public void CuttingTheWholeDistanceWinsOnceAndNextLevelPlaysTheNextOne(int playerLevel, bool nextButton)
 	{
 		EngineHost.Reset();
 		GameSettings.PlayerLevel = playerLevel;
@@ -119,6 +121,9 @@ public class LevelTests
 		Assert.Equal(0, AdManager.I.ShowInterCount);
 		EngineHost.Steps(200, F);
 		Assert.Equal(5, PlayerPrefsManager.GetCoins());
+		Assert.Equal(playerLevel + 1, GameSettings.PlayerLevel);
+		lm.NextLevel();
+		Assert.Equal(playerLevel + 2, LoadLevel.GetLevelID());
 	}
 
 	[Fact]
@@ -143,6 +148,7 @@ public class LevelTests
 		Assert.Equal("LEVEL 1 FAILED", lm.m_lvlFailedText.text);
 		Assert.False(lm.m_winUI.activeSelf);
 		Assert.Equal(0, PlayerPrefsManager.GetCoins());
+		Assert.Equal(0, GameSettings.PlayerLevel);
 	}
 
 	static GameObject LCDeath()

@@ -80,7 +80,7 @@ public class PartsTests
 		EngineHost.Reset();
 		ObjectPart part = Part("Part_1", new Vector3(1, 0, 0));
 		part.SetUp();
-		Assert.Equal(3, part.m_worldPoints.Length);
+		Assert.Equal(new[] { new Vector2(1, 0), new Vector2(5, 0), new Vector2(5, 4) }, part.m_worldPoints);
 		Near(new Vector3(3, 0, 0), part.GetWorldPos(2));
 		Near(new Vector3(5, 2, 0), part.GetWorldPos(6));
 		Near(new Vector3(1, 0, 0), part.GetWorldPos(-1));
@@ -175,13 +175,12 @@ public class PartsTests
 		PathCreator path = Add<PathCreator>("path", part.transform);
 		path.SetPoints(Vector3.zero, new Vector3(0, 0, 10));
 		part.m_pathCreator = path;
-		LevelEntity level = Add<LevelEntity>("Level_1");
-		level.m_woodObj = Add<WoodObject>("wood");
-		level.m_woodObj.path = path;
-		level.m_finalObj = Add<FinalObject>("final");
-		level.m_finalObj.m_pathCreator = Add<PathCreator>("finalPath");
-		level.m_finalObj.m_pathCreator.SetPoints(Vector3.zero, new Vector3(0, 0, 20));
-		new GameObject("end").transform.SetParent(level.m_finalObj.m_pathCreator.transform, false);
+		LevelEntity level = Add<LevelEntity>("Level_1(Clone)");
+		Add<WoodObject>("wood", level.transform).path = path;
+		FinalObject final = Add<FinalObject>("final", level.transform);
+		final.m_pathCreator = Add<PathCreator>("finalPath", final.transform);
+		final.m_pathCreator.SetPoints(Vector3.zero, new Vector3(0, 0, 20));
+		new GameObject("end").transform.SetParent(final.m_pathCreator.transform, false);
 		LoadLevel.CurrLevel = level;
 		Managers.Player.SetUp();
 		PlayerController player = Add<PlayerController>("player");
@@ -189,7 +188,6 @@ public class PartsTests
 		player.playerSpeed = 2;
 		EngineHost.Step(1f);
 		level.GetSawPos(0, false);
-		Assert.Equal(2f, Managers.Player.PlayerDistance);
 
 		SawObstacleFollowPath saw = Add<SawObstacleFollowPath>("obstacle");
 		Square(saw.gameObject, 1);

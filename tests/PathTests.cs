@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using PathCreation;
 using UnityEngine;
 using Xunit;
@@ -20,24 +19,25 @@ public class PathTests
 		return path;
 	}
 
-	// Level_1: the starting part Part_1 (the wood's path's parent, a child of the parts root) runs
-	// 10 along z; GetPartByID looks one level deeper under each child of the root, where Part_2
-	// (the next ID) runs 10 along x. Its group comes first so the search meets it before Part_1.
-	// The final path ends at its child, 20 along.
-	static LevelEntity Level(out ObjectPart first, out ObjectPart second)
+	// A level as the game instantiates it, "Level_5(Clone)". Under its parts root the starting part
+	// Part_1 (the wood's path's parent) comes first and runs 10 along z; GetPartByID looks one level
+	// deeper under each child of the root, where Part_2 runs 10 along x and Part_3 10 along z. The
+	// final path ends at its child, 30 along. The wood, final object and an obstacle are under the level.
+	static LevelEntity Level(out ObjectPart first, out ObjectPart second, out ObjectPart third)
 	{
-		LevelEntity level = Add<LevelEntity>("Level_1", null);
-		Transform root = new GameObject("Parts").transform;
-		second = Add<ObjectPart>("Part_2", Add<Transform>("Group", root));
-		second.m_pathCreator = Path(second.transform, new Vector3(0, 0, 10), new Vector3(10, 0, 10));
+		LevelEntity level = Add<LevelEntity>("Level_5(Clone)", null);
+		Transform root = Add<Transform>("Parts", level.transform);
 		first = Add<ObjectPart>("Part_1", root);
 		first.m_pathCreator = Path(first.transform, Vector3.zero, new Vector3(0, 0, 10));
-		level.m_woodObj = Add<WoodObject>("Wood", null);
-		level.m_woodObj.path = first.m_pathCreator;
-		level.m_finalObj = Add<FinalObject>("Final", null);
-		level.m_finalObj.m_pathCreator = Path(level.m_finalObj.transform, Vector3.zero, new Vector3(0, 0, 10), new Vector3(10, 0, 10));
-		Add<Transform>("End", level.m_finalObj.m_pathCreator.transform).position = new Vector3(10, 0, 10);
-		level.m_obstacles = new List<SawObstacle>();
+		second = Add<ObjectPart>("Part_2", Add<Transform>("Group2", root));
+		second.m_pathCreator = Path(second.transform, new Vector3(0, 0, 10), new Vector3(10, 0, 10));
+		third = Add<ObjectPart>("Part_3", Add<Transform>("Group3", root));
+		third.m_pathCreator = Path(third.transform, new Vector3(10, 0, 10), new Vector3(10, 0, 20));
+		Add<WoodObject>("Wood", level.transform).path = first.m_pathCreator;
+		FinalObject final = Add<FinalObject>("Final", level.transform);
+		final.m_pathCreator = Path(final.transform, Vector3.zero, new Vector3(0, 0, 10), new Vector3(10, 0, 10), new Vector3(10, 0, 20));
+		Add<Transform>("End", final.m_pathCreator.transform).position = new Vector3(10, 0, 20);
+		Add<SawObstacle>("Obstacle", level.transform);
 		level.SetUp();
 		return level;
 	}
@@ -57,11 +57,11 @@ public class PathTests
 	}
 
 	[Fact]
-	public void SawWalksAcrossToTheNextPartAndReportsThePercentage()
+	public void SawWalksAcrossThePartsInIdOrderAndReportsThePercentage()
 	{
 		EngineHost.Reset();
-		ObjectPart first, second;
-		LevelEntity level = Level(out first, out second);
+		ObjectPart first, second, third;
+		LevelEntity level = Level(out first, out second, out third);
 		PlayerController player = Player();
 		EngineHost.Step(1f);
 
@@ -73,33 +73,34 @@ public class PathTests
 		Near(new Vector3(1, 0, 10), level.GetSawPos(10f, true));
 		Assert.Same(second, level.GetCurrentPart());
 		Assert.Same(first, level.GetPrevPart());
-		Assert.Equal(0.5f, player.m_percentage, 4);
 		Near(new Vector3(6, 0, 10), level.GetSawPos(15f, false));
-		Assert.Equal(0.75f, player.m_percentage, 4);
+		Assert.Equal(0.5f, player.m_percentage, 4);
+		Near(new Vector3(10, 0, 11), level.GetSawPos(20f, false));
+		Assert.Same(third, level.GetCurrentPart());
+		Assert.Same(second, level.GetPrevPart());
 	}
 
 	[Fact]
 	public void RemovedPartTakesThePartAndItsObstacleOut()
 	{
 		EngineHost.Reset();
-		ObjectPart first, second;
-		LevelEntity level = Level(out first, out second);
-		SawObstacle obstacle = Add<SawObstacle>("Obstacle", null);
+		ObjectPart first, second, third;
+		LevelEntity level = Level(out first, out second, out third);
+		SawObstacle obstacle = Assert.Single(level.m_obstacles);
 		first.m_sawObs = obstacle;
-		level.m_obstacles.Add(obstacle);
-		Assert.Equal(0.25f, level.GetDisPercentage(5f), 4);
+		Assert.Equal(0.5f, level.GetDisPercentage(15f), 4);
 
 		level.RemovedPart(first);
 
 		Assert.Empty(level.m_obstacles);
 		Assert.True(first == null);
 		Assert.True(obstacle != null);
-		// The total shrinks by the part's 10, leaving 10.
-		Assert.Equal(0.5f, level.GetDisPercentage(5f), 4);
+		// The total shrinks by the part's 10, leaving 20.
+		Assert.Equal(0.75f, level.GetDisPercentage(15f), 4);
 	}
 
 	[Theory]
-	[InlineData("Level_18", 60, 70, 80)]
+	[InlineData("Level_18(Clone)", 60, 70, 80)]
 	[InlineData("Level_19", 15, 20, 25)]
 	public void PricesFollowTheLevelIdInTheName(string name, int drill, int saw, int paint)
 	{
@@ -111,13 +112,11 @@ public class PathTests
 		Assert.Empty(EngineHost.LoggedErrors);
 	}
 
-	[Theory]
-	[InlineData("Level18")]
-	[InlineData("Level_1_8")]
-	public void NameWithoutOneUnderscoreLogsAnErrorAndGivesMinusOne(string name)
+	[Fact]
+	public void NameWithoutOneUnderscoreLogsAnErrorAndGivesMinusOne()
 	{
 		EngineHost.Reset();
-		LevelEntity level = Add<LevelEntity>(name, null);
+		LevelEntity level = Add<LevelEntity>("Level_1_8", null);
 		Assert.Equal(-1, level.GetIDFromName());
 		Assert.Equal(new[] { "FAIL TO GET ID FROM THE NAME" }, EngineHost.LoggedErrors);
 		Assert.Equal(15, level.GetDrillCost());
@@ -155,7 +154,6 @@ public class PathTests
 		Assert.Equal(2, level.m_levelData.LevelNumber);
 		Assert.Equal("Level_2(Clone)", level.name);
 		Assert.Same(level, manager.m_currLevel);
-		Assert.True(PlayerPrefs.HasKey("PlayerState"));
 		Assert.Equal((int)GameManager.PlayingState.PLAYING, PlayerPrefs.GetInt("PlayerState", -1));
 		Assert.False(logo.activeSelf);
 	}

@@ -69,22 +69,30 @@ public class ShopTests
 	[Theory]
 	[InlineData(false, 500, 0)]
 	[InlineData(true, 700, 50)]
-	public void BringPaysAndMovesTheTick(bool laser, int coins, int left)
+	public void BringPaysUnlocksAndMovesTheTick(bool laser, int coins, int left)
 	{
 		EngineHost.Reset();
 		PlayerPrefsManager.SetCurrentSaw(1);
 		PlayerPrefsManager.SetCurrentLaser(1);
 		PlayerPrefsManager.AddCoins(coins);
-		UISkins shop = Shop(4);
+		UISkins shop = Shop(5);
+		for (int i = 0; i < 3; i++)
+		{
+			GameSettings.UnlockedSkin(i);
+			GameSettings.UnlockedLaser(i);
+		}
 		SkinNode[] nodes = laser ? shop.m_laserNodes : shop.m_skinNodes;
 		Assert.True(nodes[1].m_tickIcon.activeSelf);
 		Click(shop, laser ? "Button_Laser" : "Button_Saws");
-		UISkins._gotoSaw = UISkins._gotoLaser = 3;
+		Click(shop, "Button_Unlock");
 		Click(shop, "Button_Bring");
 		Assert.Equal(left, PlayerPrefsManager.GetCoins());
 		Assert.Equal(3, laser ? PlayerPrefsManager.GetCurrentLaser() : GameSettings.SkinIndex);
+		Assert.True(laser ? GameSettings.IsLaserUnlocked(3) : GameSettings.IsSkinUnlocked(3));
 		Assert.False(nodes[1].m_tickIcon.activeSelf);
 		Assert.True(nodes[3].m_tickIcon.activeSelf);
+		Click(shop, "Button_Unlock");
+		Assert.Equal(4, laser ? UISkins._gotoLaser : UISkins._gotoSaw);
 	}
 
 	[Fact]
