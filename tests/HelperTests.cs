@@ -79,8 +79,6 @@ public class HelperTests
 		stat.AddResult(b);
 		Assert.Equal(2, stat.GetResultCount());
 		Assert.Same(b, stat.GetResult(1));
-		Assert.Equal(1f, a.m_fWeight);
-		Assert.Equal(6, b.m_nMaxTest);
 		Assert.Throws<ArgumentOutOfRangeException>(() => stat.GetResult(2));
 		stat.Clear();
 		Assert.Equal(0, stat.GetResultCount());

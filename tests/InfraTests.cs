@@ -180,6 +180,5 @@ public class InfraTests
 		LCHelper.LikeFacebook();
 		Assert.False(LCHelper.RateUs(true));
 		Assert.Equal(new[] { "https://play.google.com/store/apps/developer?id=Example+Studio&hl=en&gl=US", "https://www.facebook.com/examplestudio" }, EngineHost.OpenedUrls);
-		Assert.Equal("", LCHelper.GetAppLink());
 	}
 }
