@@ -3,5 +3,7 @@
 /// </summary>
 public static class Managers
 {
-    public static PlayerManager Player { get; } = new PlayerManager();
+    private static PlayerManager _player = new PlayerManager();
+
+    public static PlayerManager Player { get { return _player; } }
 }

@@ -1,5 +1,5 @@
-// Stand-in of the in-app purchase wrapper (IAPAssets.IAPManager). There is no store here: a purchase
-// fails and a restore restores nothing. Only a test may set StandInPaid to make them succeed.
+// Stand-in of the in-app purchase wrapper (IAPAssets.IAPManager), which answers unpaid: there is no
+// store here, so a purchase fails and a restore restores nothing.
 using System;
 using UnityEngine;
 
@@ -8,26 +8,19 @@ namespace IAPAssets
     public class IAPManager : MonoBehaviour
     {
         public static event Action<string, string> OnPurchaseFailed;
-        public static event Action<string, int> OnPurchaseSuccessed;
+        // Never raised, as nothing is paid; the game still subscribes to it.
+        public static event Action<string, int> OnPurchaseSuccessed { add { } remove { } }
         public static event Action<bool> OnTransactionsRestored;
-
-        // Stand-in's own switch, default false; set only by a test's own call.
-        public static bool StandInPaid;
 
         public bool BuyProduct(string productId)
         {
-            if (StandInPaid)
-            {
-                if (OnPurchaseSuccessed != null) OnPurchaseSuccessed(productId, 1);
-                return true;
-            }
             if (OnPurchaseFailed != null) OnPurchaseFailed(productId, "Store not available");
             return false;
         }
 
         public void RestorePurchases()
         {
-            if (OnTransactionsRestored != null) OnTransactionsRestored(StandInPaid);
+            if (OnTransactionsRestored != null) OnTransactionsRestored(false);
         }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in of the Unity engine: Color (RGBA floats), convertible to and from Vector4.
 using System;
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -24,13 +23,12 @@ namespace UnityEngine
         public static implicit operator Vector4(Color c) { return new Vector4(c.r, c.g, c.b, c.a); }
         public static implicit operator Color(Vector4 v) { return new Color(v.x, v.y, v.z, v.w); }
 
-        // Compared as Vector4, so approximately (like Unity).
-        public static bool operator ==(Color lhs, Color rhs) { return (Vector4)lhs == (Vector4)rhs; }
+        // Compared as Vector4, so approximately (like Unity): equal when the difference is shorter than 1e-5.
+        public static bool operator ==(Color lhs, Color rhs) { return ((Vector4)lhs - (Vector4)rhs).sqrMagnitude < 1e-5f * 1e-5f; }
         public static bool operator !=(Color lhs, Color rhs) { return !(lhs == rhs); }
 
         public bool Equals(Color other) { return r.Equals(other.r) && g.Equals(other.g) && b.Equals(other.b) && a.Equals(other.a); }
         public override bool Equals(object other) { return other is Color && Equals((Color)other); }
         public override int GetHashCode() { return HashCode.Combine(r, g, b, a); }
-        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
     }
 }

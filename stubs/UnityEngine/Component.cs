@@ -2,7 +2,6 @@
 // coroutines driven by EngineHost.Step), Coroutine, YieldInstruction and WaitForSeconds.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -140,71 +139,48 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour m_owner;
-        private readonly List<IEnumerator> m_stack = new List<IEnumerator>();
+        private readonly IEnumerator m_routine;
         internal bool m_done;
         private int m_lastFrame;
         private double m_waitUntil;
-        private Coroutine m_waitCoroutine;
-        private AsyncOperation m_waitOperation;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             m_owner = owner;
-            m_stack.Add(routine);
+            m_routine = routine;
         }
 
         // Called once per frame after Update.
         internal void Tick()
         {
             if (m_done || m_lastFrame == Time.s_frameCount) return;
-            if (m_waitCoroutine != null && !m_waitCoroutine.m_done) return;
-            if (m_waitOperation != null && !m_waitOperation.isDone) return;
             if (Time.s_time + 1e-5 < m_waitUntil) return;
             Resume();
         }
 
-        // yield null waits a frame, WaitForSeconds scaled time, a Coroutine or AsyncOperation until it is
-        // done; a yielded IEnumerator runs nested at once.
+        // yield null (or a number) waits a frame, WaitForSeconds scaled time.
         internal void Resume()
         {
             m_lastFrame = Time.s_frameCount;
             m_waitUntil = 0;
-            m_waitCoroutine = null;
-            m_waitOperation = null;
-            while (!m_done)
+            bool more;
+            try
             {
-                IEnumerator top = m_stack[m_stack.Count - 1];
-                bool more;
-                try
-                {
-                    more = top.MoveNext();
-                }
-                catch (Exception e)
-                {
-                    EngineHost.LogException(e);
-                    m_done = true;
-                    return;
-                }
-                if (m_done) return;
-                if (!more)
-                {
-                    m_stack.RemoveAt(m_stack.Count - 1);
-                    if (m_stack.Count == 0) m_done = true;
-                    continue;
-                }
-                object y = top.Current;
-                IEnumerator inner = y as IEnumerator;
-                if (inner != null)
-                {
-                    m_stack.Add(inner);
-                    continue;
-                }
-                WaitForSeconds w = y as WaitForSeconds;
-                if (w != null) m_waitUntil = Time.s_time + w.m_seconds;
-                m_waitCoroutine = y as Coroutine;
-                m_waitOperation = y as AsyncOperation;
+                more = m_routine.MoveNext();
+            }
+            catch (Exception e)
+            {
+                EngineHost.LogException(e);
+                m_done = true;
                 return;
             }
+            if (!more)
+            {
+                m_done = true;
+                return;
+            }
+            WaitForSeconds w = m_routine.Current as WaitForSeconds;
+            if (w != null) m_waitUntil = Time.s_time + w.m_seconds;
         }
     }
 }

@@ -36,7 +36,6 @@ namespace UnityEngine
             Time.s_deltaTime = 0f;
             Time.s_unscaledDeltaTime = 0f;
             Time.s_frameCount = 0;
-            Time.timeScale = 1f;
             Input.s_mousePosition = default(Vector3);
             Input.s_button = Input.s_down = Input.s_up = false;
             SetScreen(1080, 1920);

@@ -13,8 +13,8 @@ namespace UnityEngine
             m_direction = direction.normalized;
         }
 
-        public Vector3 origin { get { return m_origin; } set { m_origin = value; } }
-        public Vector3 direction { get { return m_direction; } set { m_direction = value.normalized; } }
+        public Vector3 origin { get { return m_origin; } }
+        public Vector3 direction { get { return m_direction; } }
     }
 
     public struct Plane
@@ -30,7 +30,7 @@ namespace UnityEngine
 
     public struct RaycastHit
     {
-        public Vector3 point { get; set; }
+        public Vector3 point { get; }
     }
 
     public static class Physics

@@ -127,17 +127,7 @@ namespace UnityEngine
         private static Object Clone(Object original, Transform parent, bool setWorld, Vector3 position, Quaternion rotation)
         {
             GameObject srcRoot = original as GameObject;
-            if ((object)srcRoot == null)
-            {
-                Component comp = original as Component;
-                if ((object)comp == null)
-                {
-                    Object copy = (Object)original.MemberwiseClone();
-                    copy.name = original.name + "(Clone)";
-                    return copy;
-                }
-                srcRoot = comp.gameObject;
-            }
+            if ((object)srcRoot == null) srcRoot = ((Component)original).gameObject;
             Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             List<Component> sources = new List<Component>();
             GameObject root = CopyTree(srcRoot, map, sources);

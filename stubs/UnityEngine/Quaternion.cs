@@ -1,6 +1,5 @@
 // Stand-in of the Unity engine: Quaternion rotations (Unity's Euler order Z, then X, then Y).
 using System;
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -195,6 +194,5 @@ namespace UnityEngine
         public bool Equals(Quaternion other) { return x.Equals(other.x) && y.Equals(other.y) && z.Equals(other.z) && w.Equals(other.w); }
         public override bool Equals(object other) { return other is Quaternion && Equals((Quaternion)other); }
         public override int GetHashCode() { return HashCode.Combine(x, y, z, w); }
-        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:F5}, {1:F5}, {2:F5}, {3:F5})", x, y, z, w); }
     }
 }

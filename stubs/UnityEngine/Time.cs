@@ -14,6 +14,6 @@ namespace UnityEngine
 
         public static float unscaledDeltaTime { get { return s_unscaledDeltaTime; } }
 
-        public static float timeScale { get; set; } = 1f;
+        public static float timeScale { get; } = 1f;
     }
 }

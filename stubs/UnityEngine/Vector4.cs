@@ -3,7 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-    public struct Vector4 : IEquatable<Vector4>
+    public struct Vector4
     {
         public float x;
         public float y;
@@ -33,13 +33,5 @@ namespace UnityEngine
         public static Vector4 operator -(Vector4 a, Vector4 b) { return new Vector4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w); }
         public static Vector4 operator *(Vector4 a, float d) { return new Vector4(a.x * d, a.y * d, a.z * d, a.w * d); }
         public static Vector4 operator /(Vector4 a, float d) { return new Vector4(a.x / d, a.y / d, a.z / d, a.w / d); }
-
-        // Unity compares vectors approximately: equal when the difference is shorter than 1e-5.
-        public static bool operator ==(Vector4 a, Vector4 b) { return (a - b).sqrMagnitude < 1e-5f * 1e-5f; }
-        public static bool operator !=(Vector4 a, Vector4 b) { return !(a == b); }
-
-        public bool Equals(Vector4 other) { return x.Equals(other.x) && y.Equals(other.y) && z.Equals(other.z) && w.Equals(other.w); }
-        public override bool Equals(object other) { return other is Vector4 && Equals((Vector4)other); }
-        public override int GetHashCode() { return HashCode.Combine(x, y, z, w); }
     }
 }
