@@ -101,6 +101,13 @@ public class DOLine : MonoBehaviour
         m_mat.color = c;
     }
 
+    // The material made by SetLineColor goes with the line.
+    void OnDestroy()
+    {
+        if (m_mat != null)
+            Destroy(m_mat);
+    }
+
     public Vector3 GetWorldPos(Vector3 localPos)
     {
         return transform.TransformPoint(localPos);
@@ -160,9 +167,10 @@ public class DOLine : MonoBehaviour
         if (uiLen < lenV)
         {
             // Reached only when lenV exceeds the whole length. One point is added past the last
-            // point along the begin direction, e.g. total 7 and lenV 10 add a point 3 units out.
+            // point along the begin direction in local units, e.g. total 7 and lenV 10 add a point 3
+            // units out.
             var p0 = m_lineRenderer.GetPosition(m_lineRenderer.positionCount - 1);
-            var p1 = p0 + GetBeginDir() * 5f;
+            var p1 = p0 + (m_lineRenderer.GetPosition(1) - m_lineRenderer.GetPosition(0)).normalized * 5f;
 
             float preLen = (p0 - p1).magnitude;
 

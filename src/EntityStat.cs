@@ -71,8 +71,8 @@ public class EntityStat
 
 	public float RandomValue()
 	{
-		// The float Range includes its upper end, so min 1 and max 3 can give any value up to 4.
-		return UnityEngine.Random.Range(this.m_fMinValue, this.m_fMaxValue + 1f);
+		// The float Range includes its upper end, so min 1 and max 3 give a value from 1 to 3.
+		return UnityEngine.Random.Range(this.m_fMinValue, this.m_fMaxValue);
 	}
 
 	public float m_fMinValue;

@@ -93,14 +93,14 @@ public class LCEventSysHandler : MonoBehaviour
 	{
 		// True when the cached system has a selection, or when nothing is selected and current is
 		// the cached system.
-		return EventSystem.current != null && ((!(this.m_eventSys == null) && this.m_eventSys.currentSelectedGameObject != null) || (EventSystem.current.currentSelectedGameObject == null && EventSystem.current.gameObject == this.m_eventSys.gameObject));
+		return EventSystem.current != null && ((!(this.m_eventSys == null) && this.m_eventSys.currentSelectedGameObject != null) || (EventSystem.current.currentSelectedGameObject == null && EventSystem.current == this.m_eventSys));
 	}
 
 	public void ResetMe()
 	{
 		if (EventSystem.current != null)
 		{
-			this.m_eventSys.enabled = false;
+			EventSystem.current.enabled = false;
 		}
 	}
 

@@ -38,8 +38,9 @@ public class LCMovOnEnable : MonoBehaviour
 			this.m_orgPos = base.transform.localPosition;
 			return;
 		}
-		// On enable, the object jumps to the offset and slides back to its enabled position at
-		// triple speed.
+		// On enable, the object jumps to the offset and, after the delay, slides back to its
+		// enabled position at triple speed.
+		this.m_timer = this.m_delayTimer;
 		this.m_orgPos = base.transform.localPosition;
 		this.m_factor = 1f;
 		this.m_desiredFactor = 0f;

@@ -10,7 +10,10 @@ public class LCObjectPool : MonoBehaviour
 {
 	private void Awake()
 	{
-		this.m_list = new List<GameObject>();
+		if (this.m_list == null)
+		{
+			this.m_list = new List<GameObject>();
+		}
 		this.DisableAll();
 	}
 
@@ -46,10 +49,11 @@ public class LCObjectPool : MonoBehaviour
 				i--;
 			}
 		}
-		// Tops up to count. A pool larger than count is never shrunk.
-		while (this.m_list.Count < count)
+		// Tops up to count in one call, so a pool that may not create now stays as it is. A pool
+		// larger than count is never shrunk.
+		if (this.m_list.Count < count)
 		{
-			this.CreateMore(1, true);
+			this.CreateMore(count - this.m_list.Count, true);
 		}
 		this.DisableAll();
 		this.SetUpPool(this.m_prefab, count);
@@ -60,10 +64,10 @@ public class LCObjectPool : MonoBehaviour
 		for (int i = 0; i < this.m_list.Count; i++)
 		{
 			GameObject gameObject = this.m_list[i];
-			// A destroyed entry ends the search with null, even if later slots are free.
+			// A destroyed entry is passed over.
 			if (gameObject == null)
 			{
-				return null;
+				continue;
 			}
 			if (!gameObject.activeSelf)
 			{
@@ -71,8 +75,9 @@ public class LCObjectPool : MonoBehaviour
 				return gameObject;
 			}
 		}
-		// When every item is active, null comes back unless auto-return is on.
-		if (!this.m_autoReturn)
+		// When every item is active, null comes back unless auto-return is on and the pool holds
+		// an item.
+		if (!this.m_autoReturn || this.m_list.Count == 0)
 		{
 			return null;
 		}

@@ -57,6 +57,14 @@ public class ObjectPart : MonoBehaviour
 
 
     /// <summary>
+    /// A built player runs no OnValidate, so the same caching runs when the part loads.
+    /// </summary>
+    void Awake()
+    {
+        OnValidate();
+    }
+
+    /// <summary>
     /// Editor-time caching; m_line is looked up only while it is still null.
     /// </summary>
     void OnValidate()

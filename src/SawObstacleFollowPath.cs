@@ -12,7 +12,7 @@ public class SawObstacleFollowPath : SawObstacle
     Vector3 m_desiredPos;
     Vector3 m_vel;
 
-    bool m_firstRun = false;
+    bool m_firstRun = true;
 
     public void Update()
     {
@@ -21,7 +21,10 @@ public class SawObstacleFollowPath : SawObstacle
             // Smoothing time grows with player distance, e.g. distance 5 gives 1 second of lag.
             var v = Managers.Player.PlayerDistance * 0.2f;
             if (m_firstRun)
+            {
                 this.m_polyCollier2D.transform.position = this.m_path.GetWorldPos(Managers.Player.PlayerDistance);
+                m_firstRun = false;
+            }
             else
                 this.m_polyCollier2D.transform.position =
                     Vector3.SmoothDamp(this.m_polyCollier2D.transform.position,

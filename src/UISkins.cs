@@ -29,7 +29,7 @@ public class UISkins : UIPage
     public GameObject m_sawPanel;
     public GameObject m_lazerPanel;
     private bool m_sawTab;
-    private bool m_isFistTime;
+    private bool m_isFistTime = true;
 
     // Skin Tab Highlight
     public Image m_sawButtonImage;
@@ -46,7 +46,7 @@ public class UISkins : UIPage
 
     private void OnEnable()
     {
-        // Seeds the scroll targets from the saved selection only while the flag is set.
+        // Seeds the scroll targets from the saved selection on the first enable.
         if (m_isFistTime)
         {
             m_isFistTime = false;

@@ -10,12 +10,12 @@ public class WoodBoard : MonoBehaviour
     private void Awake()
     {
         m_orgPos = transform.position;
+        m_desiredPos = m_orgPos;
     }
 
     private void Update()
     {
-        // m_desiredPos starts at the zero vector, so the board glides toward world origin until
-        // MovOut sets a target.
+        // The board rests at its spawn point until MovOut sets a target.
         transform.position = Vector3.SmoothDamp(transform.position, m_desiredPos, ref m_vel, 0.25f);
     }
 

@@ -33,6 +33,7 @@ public partial class WoodSaw : MonoBehaviour
     {
         I = this;
         m_oldPos = transform.position;
+        m_desiredPos = transform.position;
         // Saw indices 0–9 map to skin 0, and 10 and above to skin 1.
         if (PlayerPrefsManager.GetCurrentSaw() <= 9)
             m_currentSkin = 0;
@@ -43,8 +44,8 @@ public partial class WoodSaw : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Shares m_vel with the vertical smoothing at the end of Update.
-        transform.position = Vector3.SmoothDamp(transform.position, m_desiredPos, ref m_vel, 0.15f);
+        // Keeps its own velocity, apart from the vertical smoothing's m_vel at the end of Update.
+        transform.position = Vector3.SmoothDamp(transform.position, m_desiredPos, ref m_desiredVel, 0.15f);
 
         if (m_isCutting)
         { 

@@ -18,6 +18,7 @@ public class HelperTests
 		Assert.Equal(0.15625f, Math.SmoothStep(0.25f));
 		Assert.Equal(1f, Math.SmoothStep(2f));
 		Assert.Equal(0.5f, Math.SmoothInOutFactor(1f, 0f, 2f, 5f, 1f));
+		Assert.Equal(0f, Math.SmoothInOutFactor(6f, 0f, 2f, 5f, 1f));
 		Assert.Equal(2f, Math.StepToDesiredValue(0f, 5f, 2f));
 		Assert.Equal(5f, Math.StepToDesiredValue(4f, 5f, 2f));
 		Vector3 hit;
@@ -32,6 +33,7 @@ public class HelperTests
 		Vector3 hit;
 		Assert.False(Math.LineSegmentsIntersection(Vector3.zero, Vector3.right, new Vector3(0, 0, -1), new Vector3(0, 0, 1), out hit));
 		Assert.False(Math.LineSegmentsIntersection(Vector3.zero, Vector3.right, Vector3.forward, new Vector3(1, 0, 1), out hit));
+		Assert.False(Math.LineSegmentsIntersection(new Vector3(-1, 3, 0), new Vector3(1, 5, 0), new Vector3(0, 0, 1), new Vector3(0, 0, 2), out hit));
 	}
 
 	[Fact]
@@ -112,6 +114,7 @@ public class HelperTests
 		Assert.Equal(10f, stat.m_fCurrValue);
 		stat.Init(3f, 3f, 0f);
 		Assert.True(stat.IsReachMax() && stat.IsReachMin());
+		Assert.Equal(3f, stat.RandomValue());
 	}
 
 	[Fact]
@@ -138,6 +141,7 @@ public class HelperTests
 		Assert.Same(child.transform, LCHelper.FindChildRecursive<Transform>(root, "Child"));
 		Assert.Same(deep, LCHelper.FindChildRecursive<Text>(root, "Deep"));
 		Assert.Null(LCHelper.FindChildRecursive<Image>(root, "Child"));
+		Assert.Null(LCHelper.FindChildRecursive<Text>(root, "Nope"));
 		Assert.True(LCHelper.IsOnline());
 		EngineHost.SetInternetReachable(false);
 		Assert.False(LCHelper.IsOnline());

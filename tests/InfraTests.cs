@@ -32,6 +32,23 @@ public class InfraTests
 		Assert.Same(a, pool.Get());
 		Assert.Same(a, pool.m_list[2]);
 		Assert.Same(b, pool.Get());
+		LCObjectPool empty = LCObjectPool.CreatePool(Prefab("Gem"), 0);
+		empty.m_autoReturn = true;
+		Assert.Null(empty.Get());
+	}
+
+	[Fact]
+	public void APoolBuiltBeforePlayKeepsItsCopies()
+	{
+		EngineHost.Reset();
+		GameObject go = new GameObject("Pool");
+		go.SetActive(false);
+		LCObjectPool pool = go.AddComponent<LCObjectPool>();
+		GameObject copy = new GameObject("Coin_(0)");
+		pool.m_list = new List<GameObject> { copy };
+		go.SetActive(true);
+		Assert.False(copy.activeSelf);
+		Assert.Same(copy, pool.Get());
 	}
 
 	[Fact]
@@ -39,7 +56,10 @@ public class InfraTests
 	{
 		EngineHost.Reset();
 		new GameObject("Cloud").AddComponent<TheCloudAnchorSystem>();
-		Assert.Empty(LCObjectPool.CreatePool(Prefab("Coin"), 3).m_list);
+		LCObjectPool pool = LCObjectPool.CreatePool(Prefab("Coin"), 3);
+		Assert.Empty(pool.m_list);
+		pool.ResetPool(2);
+		Assert.Empty(pool.m_list);
 	}
 
 	[Fact]
@@ -145,6 +165,7 @@ public class InfraTests
 		LCGameLoader gl = loader.AddComponent<LCGameLoader>();
 		gl.UIPrefab = ui.GetComponent<UIHandler>();
 		gl.IAPPrefab = Prefab("IAP").AddComponent<IAPAssets.IAPManager>();
+		gl.m_gameIcon = new Sprite();
 		loader.SetActive(true);
 		new GameObject("Game").AddComponent<LCGameManager>();
 		EngineHost.Step(0.02f);
@@ -157,12 +178,34 @@ public class InfraTests
 		EngineHost.Reset();
 		GameObject loading = Loader();
 		Assert.Equal("IAPManager", Object.FindObjectOfType<IAPAssets.IAPManager>().name);
+		Assert.NotNull(LCGameLoader.GameIcon());
 		Assert.True(loading.activeSelf);
 		Assert.False(LCGameManager.BuyProduct("coins_500"));
 		Assert.False(loading.activeSelf);
 		loading.SetActive(true);
 		LCGameManager.RestorePurchases();
 		Assert.False(loading.activeSelf);
+	}
+
+	private class VideoManager : LCGameManager
+	{
+		public void WaitForVideo()
+		{
+			m_waittingForVideo = true;
+		}
+	}
+
+	[Fact]
+	public void EachVideoWaitTimesOutAfterThirtySeconds()
+	{
+		EngineHost.Reset();
+		VideoManager gm = new GameObject("Game").AddComponent<VideoManager>();
+		gm.WaitForVideo();
+		EngineHost.Steps(31, 1f);
+		Assert.False(gm.IsShowingAds());
+		gm.WaitForVideo();
+		EngineHost.Step(1f);
+		Assert.True(gm.IsShowingAds());
 	}
 
 	[Fact]

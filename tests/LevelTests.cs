@@ -328,7 +328,9 @@ public class LevelTests
 		Assert.Equal(0.2f, saw.m_effect.m_interval, 4);
 		Assert.Equal(0.2f, saw.m_effect.m_vibrateAmount, 4);
 		saw.SetNextPart(new Vector3(3f, 0f, 1f));
-		EngineHost.Steps(100, F);
+		EngineHost.Steps(10, F);
+		Assert.Equal(2.2f, saw.transform.position.x, 1);
+		EngineHost.Steps(90, F);
 		Assert.Equal(3f, saw.transform.position.x, 1);
 	}
 

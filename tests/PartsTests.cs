@@ -32,13 +32,13 @@ public class PartsTests
 		return line;
 	}
 
-	// A part whose outline line runs 4 along x, then 4 along y; OnValidate finds the line as the editor does.
+	// A part whose outline line runs 4 along x, then 4 along y; Awake finds the line as a built player does.
 	static ObjectPart Part(string name, Vector3 pos)
 	{
-		ObjectPart part = Add<ObjectPart>(name);
+		ObjectPart part = AddInactive<ObjectPart>(name);
 		part.transform.position = pos;
 		Line(part.transform, Vector3.zero, new Vector3(4, 0, 0), new Vector3(4, 4, 0));
-		part.SendMessage("OnValidate");
+		part.gameObject.SetActive(true);
 		return part;
 	}
 
@@ -69,6 +69,9 @@ public class PartsTests
 		Assert.Equal(new Vector3(3, 2, 0), line.m_lineRenderer.GetPosition(2));
 		line.SetLength(8);
 		Assert.Equal(new Vector3(6, 2, 0), line.m_lineRenderer.GetPosition(3));
+		line.transform.rotation = Quaternion.Euler(0, 0, 90);
+		line.SetLength(10);
+		Assert.Equal(new Vector3(8, 2, 0), line.m_lineRenderer.GetPosition(4));
 		line.AddPoint(1, Vector3.one);
 		Assert.Equal(Vector3.one, line.m_lineRenderer.GetPosition(1));
 		Assert.Equal(new Vector3(3, 0, 0), line.m_lineRenderer.GetPosition(2));
@@ -136,7 +139,7 @@ public class PartsTests
 		Assert.Null(wood.GetObjByMesh(new Mesh()));
 
 		EngineHost.Steps(100, 0.05f);
-		Near(Vector3.zero, go.transform.position);
+		Near(new Vector3(2, 0, 0), go.transform.position);
 		board.MovOut();
 		EngineHost.Steps(100, 0.05f);
 		Near(new Vector3(-5, 0, 0), go.transform.position);
@@ -229,6 +232,7 @@ public class PartsTests
 		EngineHost.Reset();
 		LCMovOnEnable mov = Add<LCMovOnEnable>("tip");
 		mov.m_offsetOut = new Vector3(0, -100, 0);
+		mov.m_delayTimer = 0.5f;
 		UITipHandler tips = AddInactive<UITipHandler>("tips");
 		tips.m_movHelper = mov;
 		tips.m_tipText = Add<TextMeshProUGUI>("text");
@@ -236,7 +240,7 @@ public class PartsTests
 		Assert.False(mov.gameObject.activeSelf);
 		tips.ShowCutTip();
 		Assert.Equal("HOLD TO CUT!", tips.m_tipText.text);
-		EngineHost.Step(0.02f);
+		EngineHost.Steps(10, 0.02f);
 		Assert.Equal(new Vector3(0, -100, 0), mov.transform.localPosition);
 		EngineHost.Steps(100, 0.02f);
 		Near(Vector3.zero, mov.transform.localPosition);
@@ -295,6 +299,7 @@ public class PartsTests
 	{
 		EngineHost.Reset();
 		LCEventSysHandler handler = Add<LCEventSysHandler>("handler");
+		LCEventSysHandler fresh = Add<LCEventSysHandler>("fresh");
 		GameObject button = Add<Button>("play").gameObject;
 		Assert.False(handler.IsClickedOn(button) || handler.IsClickedOnObjectName("play") || handler.IsClickedOnObjectType(typeof(Button)));
 		Assert.Null(handler.GetClickedObj());
@@ -302,12 +307,18 @@ public class PartsTests
 		EventSystem events = Add<EventSystem>("events");
 		Assert.True(handler.IsClickedOn(events.gameObject));
 		Assert.True(handler.IsClickedOnObjectName("events") && handler.IsDoNotClickedAnyObject());
+		Assert.False(fresh.IsDoNotClickedAnyObject());
 		events.SetSelectedGameObject(button);
 		Assert.True(handler.IsClickedOn(button) && !handler.IsClickedOn(events.gameObject));
 		Assert.True(handler.IsClickedOnObjectName("play") && handler.IsClickedOnObjectType(typeof(Button)));
 		Assert.False(handler.IsClickedOnObjectType(typeof(Image)));
 		Assert.Same(button, handler.GetClickedObj());
+		EventSystem other = Add<EventSystem>("other");
+		EventSystem.current = other;
 		handler.ResetMe();
+		Assert.False(other.enabled);
+		Assert.True(events.enabled);
+		fresh.ResetMe();
 		Assert.False(events.enabled);
 		Assert.Null(EventSystem.current);
 	}

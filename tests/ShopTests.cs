@@ -76,6 +76,7 @@ public class ShopTests
 		PlayerPrefsManager.SetCurrentLaser(1);
 		PlayerPrefsManager.AddCoins(coins);
 		UISkins shop = Shop(5);
+		Assert.Equal(1, laser ? UISkins._gotoLaser : UISkins._gotoSaw);
 		for (int i = 0; i < 3; i++)
 		{
 			GameSettings.UnlockedSkin(i);

@@ -18,6 +18,7 @@ namespace WELROFEN
         /// </summary>
         protected virtual void Awake()
         {
+            _i = this;
             DontDestroyOnLoad(gameObject);
 
             if (UIPrefab != null)

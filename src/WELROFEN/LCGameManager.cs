@@ -40,6 +40,7 @@ namespace WELROFEN
                 if (m_timeSinceFinished > 10)
                 {
                     m_isAutoPurchasing = false;
+                    m_timeSinceFinished = 0;
                     UIHandler.ShowMeesage("Purchase can not be done right now!");
                 }
 
@@ -69,6 +70,7 @@ namespace WELROFEN
         protected virtual void OnRewared(bool success)
         {
             m_waittingForVideo = false;
+            m_timeSinceFinished = 0;
         }
        
         public bool IsShowingAds()
@@ -83,12 +85,14 @@ namespace WELROFEN
             // Either outcome ends the auto-purchase wait and hides the loading indicator, so the
             // 10-second timeout in Update stops.
             m_isAutoPurchasing = false;
+            m_timeSinceFinished = 0;
             UIHandler.Instance.HideGlobalLoadingIndicator();
         }
 
         private void OnPurchaseSuccessed(string productID, int amount)
         {
             m_isAutoPurchasing = false;
+            m_timeSinceFinished = 0;
             UIHandler.Instance.HideGlobalLoadingIndicator();
         }
 

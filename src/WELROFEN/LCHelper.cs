@@ -31,6 +31,8 @@ namespace WELROFEN
         public static void MoreGames(string overrideLink = "")
         {
             string moreGamesLink = "https://play.google.com/store/apps/developer?id=Example+Studio&hl=en&gl=US";
+            if (!string.IsNullOrEmpty(overrideLink))
+                moreGamesLink = overrideLink;
             Application.OpenURL(moreGamesLink);
         }
         
@@ -61,7 +63,7 @@ namespace WELROFEN
             if (!obj.transform.GetComponentsInChildren<T>(true).Any())
                 return default(T);
 
-            return obj.transform.GetComponentsInChildren<T>(true).First(e => e.ToString().Contains(name));
+            return obj.transform.GetComponentsInChildren<T>(true).FirstOrDefault(e => e.ToString().Contains(name));
         }
         
         public static bool IsOnline()
@@ -87,7 +89,7 @@ namespace WELROFEN
 
         public static float GetNegativeAngle(float angle)
         {
-            angle = GetNormalAngle(angle);
+            angle = GetPositiveAngle(GetNormalAngle(angle));
             return angle >= 180 ? angle - 360 : angle;
         }
 

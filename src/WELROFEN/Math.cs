@@ -60,7 +60,7 @@ namespace WELROFEN
                 return 0;
 
             if (fTime >= fStartOut+fOutDelta)
-                return 1;
+                return 0;
 
             if (fTime > fStartIn + fInDelta && fTime < fStartOut)
                 return 1;
@@ -157,10 +157,11 @@ namespace WELROFEN
             if (Mathf.Abs(denom) > 0)
             {
                 float t = d2.z * (p3.x - p1.x) - d2.x * (p3.z - p1.z);
+                float u = d1.z * (p3.x - p1.x) - d1.x * (p3.z - p1.z);
 
-                // t is scaled by denom, so this accepts t / denom in (0, 1], which excludes p1
-                // itself.
-                if ((t > 0 && t <= denom) || (t < 0 && t >= denom))
+                // t and u are scaled by denom, so this accepts t / denom in (0, 1], which excludes
+                // p1 itself, and u / denom in [0, 1] along p3–p4.
+                if (((t > 0 && t <= denom) || (t < 0 && t >= denom)) && ((u >= 0 && u <= denom) || (u <= 0 && u >= denom)))
                 {
                     intersection = p1 + t * d1 / denom;
                     return true;
