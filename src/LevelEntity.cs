@@ -77,8 +77,8 @@ public class LevelEntity : MonoBehaviour
 
         // The point is sampled before the distance advances, so the returned position trails the
         // new distance by one frame.
-        Vector3 m_pos = m_currPart.m_pathCreator.path.GetPointAtDistance(m_currPart.m_distancePassed, EndOfPathInstruction.Loop);
-        Quaternion m_rot = m_currPart.m_pathCreator.path.GetRotationAtDistance(m_currPart.m_distancePassed);
+        Vector3 pos = m_currPart.m_pathCreator.path.GetPointAtDistance(m_currPart.m_distancePassed, EndOfPathInstruction.Loop);
+        Quaternion rot = m_currPart.m_pathCreator.path.GetRotationAtDistance(m_currPart.m_distancePassed);
 
         // At speed 5 and a 0.02 s frame, the part advances by 0.1.
         m_currPart.m_distancePassed = m_currPart.m_distancePassed + Time.deltaTime * PlayerController.pInstane.playerSpeed;
@@ -91,7 +91,7 @@ public class LevelEntity : MonoBehaviour
         
         // The saw's local offset is turned by the path rotation, so it stays in place relative to
         // the path.
-        return m_pos + m_rot * PlayerController.pInstane.m_sawGo.transform.localPosition;
+        return pos + rot * PlayerController.pInstane.m_sawGo.transform.localPosition;
     }
 
     public WoodObject GetWoodObj()

@@ -337,13 +337,13 @@ public partial class LevelManager : MonoBehaviour
 					// Downward drag in pixels, capped at 32% of screen height. Drags under 3
 					// pixels get a further 0..1 factor, so the step is deltaTime * factor * drag:
 					// 100 px at 0.02 s gives 2 units, while 1.5 px gives 0.015.
-					float num = Mathf.Clamp(m_mouseStartPos.y - Input.mousePosition.y, 0f, (float)Screen.height * 0.32f);
-					float num2 = Mathf.Clamp(num, 0f, 3f);
-					num2 /= 3f;
-					float num3 = Time.deltaTime * 1f * num2;
-					num3 *= num;
-					m_sawDistance -= num3;
-					if (num3 > 0f && !m_isFirstCutStarted)
+					float drag = Mathf.Clamp(m_mouseStartPos.y - Input.mousePosition.y, 0f, Screen.height * 0.32f);
+					float factor = Mathf.Clamp(drag, 0f, 3f);
+					factor /= 3f;
+					float step = Time.deltaTime * 1f * factor;
+					step *= drag;
+					m_sawDistance -= step;
+					if (step > 0f && !m_isFirstCutStarted)
 					{
 						OnFirstCutStarted();
 					}
@@ -501,10 +501,10 @@ public partial class LevelManager : MonoBehaviour
 		m_finishedLight.SetActive(value: true);
 		// The camera target copies the finish point's pose at this moment and does not follow the
 		// point afterwards.
-		Transform transform = new GameObject().transform;
-		transform.transform.position = m_currLevel.m_finishedCamPoint.position;
-		transform.transform.rotation = m_currLevel.m_finishedCamPoint.rotation;
-		m_cameraView.m_target = transform;
+		Transform camTarget = new GameObject().transform;
+		camTarget.position = m_currLevel.m_finishedCamPoint.position;
+		camTarget.rotation = m_currLevel.m_finishedCamPoint.rotation;
+		m_cameraView.m_target = camTarget;
 		yield return new WaitForSeconds(2f);
 		AddLevelUpCoin();
 		m_winUI.SetActive(value: true);
@@ -521,7 +521,7 @@ public partial class LevelManager : MonoBehaviour
 			UIIngame.I.m_nextLevelButton.gameObject.SetActive(value: true);
 		}
 		// Raised after both reads above, so NextLevel loads the next level.
-		SaveDataManager.IncreaseLevel22();
+		SaveDataManager.IncreaseLevel();
 		AchievementManager.I.CheckAchievement("Serial Killer");
 		UIIngame.I.ResetDesctoyButton();
 		// The interstitial is shown only when no first cut was started.
@@ -583,7 +583,7 @@ public partial class LevelManager : MonoBehaviour
 
 	public void CheatNextLevel()
 	{
-		SaveDataManager.IncreaseLevel22();
+		SaveDataManager.IncreaseLevel();
 		NextLevel();
 	}
 

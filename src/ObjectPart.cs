@@ -74,11 +74,11 @@ public class ObjectPart : MonoBehaviour
         m_meshCollider = GetComponent<MeshCollider>();
 
         if (m_line == null)
-            GetV();
+            GetLine();
 
     }
 
-    void GetV()
+    void GetLine()
     {
         {
             // true includes inactive children, so a disabled line is still found.
@@ -377,7 +377,7 @@ public class ObjectPart : MonoBehaviour
         {
             // The warning reads p's parent name, so p needs a parent on this path.
             Debug.LogWarningFormat("m_line is null, name = {0}", p.transform.parent.name);
-            p.GetV();
+            p.GetLine();
         }
         // The count is resized first so every SetPosition index below is valid.
         m_line.m_lineRenderer.positionCount = p.m_line.m_lineRenderer.positionCount;
@@ -402,15 +402,14 @@ public class ObjectPart : MonoBehaviour
     /// on this object.
     /// </summary>
     [ContextMenu("SSSSS")]
-    public void SSSSS()
+    public void ProjectLineOnPath()
     {
         SplineComputer path = GetComponent<SplineComputer>();
         Vector3[] positions = new Vector3[m_line.m_lineRenderer.positionCount];
         m_line.m_lineRenderer.GetPositions(positions);
         foreach (var item in positions)
         {
-            var transfrom1 = path.transform;
-            path.Project(transfrom1.TransformPoint(item));
+            path.Project(path.transform.TransformPoint(item));
         }
     }
 }

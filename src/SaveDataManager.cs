@@ -11,7 +11,7 @@ public static class SaveDataManager
 		return GameSettings.PlayerLevel + 1;
 	}
 
-	public static void IncreaseLevel22()
+	public static void IncreaseLevel()
 	{
 		GameSettings.PlayerLevel++;
 	}

@@ -164,7 +164,7 @@ public class UISkins : UIPage
                     {
                         // random infinity 0-9 for saw
                         curInfinityUnlocked = m_rsManager.GetSawInfinityUnlockedIndex();
-                        node = GotoSaw(curInfinityUnlocked + LCGeneratorCherisher.Random(0, 10));
+                        node = GotoSaw(curInfinityUnlocked + LCRandomGenerator.Random(0, 10));
                     }
                     else
                     {
@@ -178,7 +178,7 @@ public class UISkins : UIPage
                     {
                         // random infinity 0-9 for laser
                         curInfinityUnlocked = m_rsManager.GetLaserInfinityUnlockedIndex();
-                        node = GotoLaser(curInfinityUnlocked + LCGeneratorCherisher.Random(0, 10));
+                        node = GotoLaser(curInfinityUnlocked + LCRandomGenerator.Random(0, 10));
                     }
                     else
                     {

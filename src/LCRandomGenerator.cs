@@ -1,7 +1,7 @@
 /// <summary>
 /// Random numbers for the game.
 /// </summary>
-public static class LCGeneratorCherisher
+public static class LCRandomGenerator
 {
 	/// <summary>
 	/// An int from min up to, but not including, max.
