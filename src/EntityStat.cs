@@ -43,9 +43,9 @@ public class EntityStat
 
 	public void FloorValue()
 	{
-		this.m_fMinValue = (float)Mathf.FloorToInt(this.m_fMinValue);
-		this.m_fMaxValue = (float)Mathf.FloorToInt(this.m_fMaxValue);
-		this.m_fCurrValue = (float)Mathf.FloorToInt(this.m_fCurrValue);
+		this.m_fMinValue = Mathf.FloorToInt(this.m_fMinValue);
+		this.m_fMaxValue = Mathf.FloorToInt(this.m_fMaxValue);
+		this.m_fCurrValue = Mathf.FloorToInt(this.m_fCurrValue);
 	}
 
 	public void Add(float fValue)

@@ -20,7 +20,7 @@ public class FadeOutScreen : Singleton<FadeOutScreen>
 	{
 		// Alpha moves by direction × speed × factor each second. For example, speed 1 with factor
 		// 2 covers or clears the screen in 0.5 s.
-		this.m_fAlpha += (float)this.m_nFadeDir * this.m_fFadeSpeed * this.m_fSpeedFactor * Time.deltaTime;
+		this.m_fAlpha += this.m_nFadeDir * this.m_fFadeSpeed * this.m_fSpeedFactor * Time.deltaTime;
 		this.m_fAlpha = Mathf.Clamp01(this.m_fAlpha);
 		if (this.m_nFadeDir < 0)
 		{
@@ -58,7 +58,7 @@ public class FadeOutScreen : Singleton<FadeOutScreen>
 			// The colour multiplies the black texture, so only the alpha changes what shows.
 			GUI.color = new Color(0.5f, 0.5f, 0.5f, this.m_fAlpha);
 			GUI.depth = this.m_fDrawDept;
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.m_fadeOutTexture);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.m_fadeOutTexture);
 		}
 	}
 

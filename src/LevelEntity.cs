@@ -182,7 +182,7 @@ public class LevelEntity : MonoBehaviour
         // holds no ObjectPart are passed over.
         Transform t = m_woodObj.path.gameObject.transform.parent.parent;
 
-        Component[] co = new Component[t.childCount];
+        ObjectPart[] co = new ObjectPart[t.childCount];
         for (int i = 0; i < t.childCount; i++)
         {
             co[i] = t.GetChild(i).GetChild(0).GetComponent<ObjectPart>();
@@ -190,9 +190,9 @@ public class LevelEntity : MonoBehaviour
 
         for (int i = 0; i < co.Length; i++)
         {
-            if (co[i] != null && ((ObjectPart) co[i]).GetIDFromName() == id)
+            if (co[i] != null && co[i].GetIDFromName() == id)
             {
-                return (ObjectPart) co[i];
+                return co[i];
             }
         }
 

@@ -412,9 +412,9 @@ public partial class LevelManager : MonoBehaviour
 
 	public void UpdateSkin(bool reset)
 	{
-		if ((int)setskin.currentType < 5)
+		if (setskin.currentType < 5)
 		{
-			string layerMaskName = ((int)setskin.currentType == 4) ? "Ignore Raycast" : "Default";
+			string layerMaskName = (setskin.currentType == 4) ? "Ignore Raycast" : "Default";
 			m_levelHolder.gameObject.layer = LayerMask.NameToLayer(layerMaskName);
 			// Only direct children of the holder's first child are relabelled, not deeper
 			// descendants.

@@ -105,7 +105,7 @@ namespace WELROFEN
 
         public static float Random01()
         {
-            return (float)(UnityEngine.Random.Range(0.0f, 1.0f));
+            return UnityEngine.Random.Range(0.0f, 1.0f);
         }
         
         public static float MoveHandler(bool bIn, ref Vector3 vOrgPos, ref Vector3 vDisPos, out Vector3 vOutPos, float fSpeedFactor, float fTimer)
