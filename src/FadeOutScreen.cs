@@ -119,17 +119,15 @@ public class FadeOutScreen : Singleton<FadeOutScreen>
 
 	public bool IsFinished(int nDir)
 	{
-		bool result = false;
 		if (nDir < 0 && this.m_fAlpha <= 0f && Global.IsCountToZero(-0.5f))
 		{
 			return true;
 		}
 		if (nDir > 0)
 		{
-			AsyncOperation async = this.m_async;
-			return this.m_fAlpha >= 1f && (async == null || async.isDone);
+			return this.m_fAlpha >= 1f && (this.m_async == null || this.m_async.isDone);
 		}
-		return result;
+		return false;
 	}
 
 	public void LoadTexture()

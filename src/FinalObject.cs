@@ -64,9 +64,7 @@ public class FinalObject : MonoBehaviour
     [Il2CppDummyDll.AddressAttribute(RVA = "0x78CD04", Offset = "0x78CD04", VA = "0x78CD04")]
     public bool IsFinished()
     {
-        bool result;
-        result = default(bool);
-        return result;
+        return default(bool);
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000043")]
@@ -109,9 +107,7 @@ public class FinalObject : MonoBehaviour
     [Il2CppDummyDll.AddressAttribute(RVA = "0x78DB78", Offset = "0x78DB78", VA = "0x78DB78")]
     public bool HasScrew()
     {
-        bool result;
-        result = default(bool);
-        return result;
+        return default(bool);
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000049")]
@@ -125,9 +121,7 @@ public class FinalObject : MonoBehaviour
     [Il2CppDummyDll.AddressAttribute(RVA = "0x78DBA4", Offset = "0x78DBA4", VA = "0x78DBA4")]
     public int GetScrewCount()
     {
-        int result;
-        result = default(int);
-        return result;
+        return default(int);
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x600004B")]
@@ -150,8 +144,6 @@ public class FinalObject : MonoBehaviour
     [Il2CppDummyDll.AddressAttribute(RVA = "0x78DCA8", Offset = "0x78DCA8", VA = "0x78DCA8")]
     public bool GetNextScrew()
     {
-        bool result;
-        result = default(bool);
-        return result;
+        return default(bool);
     }
 }

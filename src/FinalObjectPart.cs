@@ -44,9 +44,7 @@ public class FinalObjectPart : LCOnValidate
     [Il2CppDummyDll.AddressAttribute(RVA = "0x78CD7C", Offset = "0x78CD7C", VA = "0x78CD7C")]
     public bool IsFinished()
     {
-        bool result;
-        result = default(bool);
-        return result;
+        return default(bool);
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000052")]
@@ -69,9 +67,7 @@ public class FinalObjectPart : LCOnValidate
     [Il2CppDummyDll.AddressAttribute(RVA = "0x78E01C", Offset = "0x78E01C", VA = "0x78E01C", Slot = "4")]
     protected override bool OnValidate()
     {
-        bool result;
-        result = default(bool);
-        return result;
+        return default(bool);
     }
 
     /// <summary>

@@ -64,27 +64,21 @@ public class Key : MonoBehaviour
     [Il2CppDummyDll.AddressAttribute(RVA = "0x91AA7C", Offset = "0x91AA7C", VA = "0x91AA7C")]
     public bool OnUpdate()
     {
-        bool result;
-        result = default(bool);
-        return result;
+        return default(bool);
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000069")]
     [Il2CppDummyDll.AddressAttribute(RVA = "0x91B02C", Offset = "0x91B02C", VA = "0x91B02C")]
     public float GetTimer()
     {
-        float result;
-        result = default(float);
-        return result;
+        return default(float);
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x600006A")]
     [Il2CppDummyDll.AddressAttribute(RVA = "0x91B034", Offset = "0x91B034", VA = "0x91B034")]
     public bool IsFnished()
     {
-        bool result;
-        result = default(bool);
-        return result;
+        return default(bool);
     }
 
     /// <summary>
@@ -109,9 +103,7 @@ public class Key : MonoBehaviour
     [Il2CppDummyDll.AddressAttribute(RVA = "0x91B1A0", Offset = "0x91B1A0", VA = "0x91B1A0")]
     public float GetDistance()
     {
-        float result;
-        result = default(float);
-        return result;
+        return default(float);
     }
 
     /// <summary>

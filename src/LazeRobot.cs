@@ -85,9 +85,7 @@ public partial class LazeRobot : MonoBehaviour
     [Il2CppDummyDll.AddressAttribute(RVA = "0x5A6924", Offset = "0x5A6924", VA = "0x5A6924")]
     public bool CanStart()
     {
-        bool result;
-        result = default(bool);
-        return result;
+        return default(bool);
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000077")]

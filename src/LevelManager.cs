@@ -708,8 +708,7 @@ public partial class LevelManager : MonoBehaviour
 	public static string GetWithAdString(string content)
 	{
 		// Once skin 14 is collected, the "With Ad" line is drawn in grey.
-		int type = 14;
-		if (SaveDataManager.IsSkinCollected(type))
+		if (SaveDataManager.IsSkinCollected(14))
 		{
 			return string.Format(WITH_AD_FORMAT2, content);
 		}

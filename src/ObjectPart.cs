@@ -91,7 +91,6 @@ public class ObjectPart : MonoBehaviour
     public void SetUp()
     {
         // Copies the line positions into world space; m_worldPoints holds their x and y.
-        SplineComputer path = m_line.m_path;
         m_points = new Vector3[m_line.m_lineRenderer.positionCount];
         for (int i = 0; i < m_line.m_lineRenderer.positionCount; i++)
         {
@@ -244,12 +243,7 @@ public class ObjectPart : MonoBehaviour
     {
         if (m_worldPoints == null || m_worldPoints.Length == 0)
             return true;
-        var p1 = m_worldPoints[0];
         var p2 = m_worldPoints[1];
-
-
-        var MkPow1 = Mathf.Pow((p2.x - p.x), 2) + Mathf.Pow((p2.y - p.y), 2);
-        var MkPow2 = ((p1.x - p.x) * (p2.x - p.x) + (p1.y - p.y) * (p2.y - p.y));
 
         float height = World.Instance.Height;
 

@@ -54,36 +54,31 @@ public partial class ScrewEntity : MonoBehaviour
     // Token: 0x0600010C RID: 268 RVA: 0x00005DB888 File Offset: 0x00005DB888
     public bool IsReady()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     // Token: 0x0600010D RID: 269 RVA: 0x00005DB8E0 File Offset: 0x00005DB8E0
     public bool IsFinished()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     // Token: 0x0600010E RID: 270 RVA: 0x00005DB8E8 File Offset: 0x00005DB8E8
     public bool OnScrew()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     // Token: 0x0600010F RID: 271 RVA: 0x00005DBFE0 File Offset: 0x00005DBFE0
     public bool IsGood()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     // Token: 0x06000110 RID: 272 RVA: 0x00005DBC0C File Offset: 0x00005DBC0C
     public float GetTimeSinceScrewOver()
     {
-        float result = default(float);
-        return result;
+        return default(float);
     }
 
     // Token: 0x06000111 RID: 273 RVA: 0x00005DC014 File Offset: 0x00005DC014
@@ -99,8 +94,7 @@ public partial class ScrewEntity : MonoBehaviour
     // Token: 0x06000113 RID: 275 RVA: 0x00005DC2A4 File Offset: 0x00005DC2A4
     public float GetScrewForText()
     {
-        float result = default(float);
-        return result;
+        return default(float);
     }
 
     // Token: 0x06000114 RID: 276 RVA: 0x00005DBEC0 File Offset: 0x00005DBEC0

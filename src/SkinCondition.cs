@@ -17,15 +17,13 @@ public class SkinCondition
     // Token: 0x06000119 RID: 281 RVA: 0x00005DE74C File Offset: 0x00005DE74C
     public bool ShouldUnlock()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     // Token: 0x0600011A RID: 282 RVA: 0x00005DE754 File Offset: 0x00005DE754
     public float GetPercentage()
     {
-        float result = default(float);
-        return result;
+        return default(float);
     }
 
     // Token: 0x0600011B RID: 283 RVA: 0x00005DE75C File Offset: 0x00005DE75C
@@ -57,22 +55,19 @@ public class Gift
     // Token: 0x0600011E RID: 286 RVA: 0x00910640 File Offset: 0x00910640
     public bool HasCoins()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     // Token: 0x0600011F RID: 287 RVA: 0x00910650 File Offset: 0x00910650
     public bool HasBottle()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     // Token: 0x06000120 RID: 288 RVA: 0x00910660 File Offset: 0x00910660
     public bool HasCharacter()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     // Token: 0x0400013D RID: 317

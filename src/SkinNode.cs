@@ -27,15 +27,13 @@ public class SkinNode : MonoBehaviour
     // Token: 0x06000124 RID: 292 RVA: 0x00005DE90C File Offset: 0x00005DE90C
     public bool IsUsing()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     // Token: 0x06000125 RID: 293 RVA: 0x00005DE874 File Offset: 0x00005DE874
     public bool IsUnlocked()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     // Token: 0x06000126 RID: 294 RVA: 0x00005DE9CC File Offset: 0x00005DE9CC

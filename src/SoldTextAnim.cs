@@ -21,8 +21,7 @@ public partial class SoldTextAnim : MonoBehaviour
     // Token: 0x0600012A RID: 298 RVA: 0x00005DEAC8 File Offset: 0x00005DEAC8
     public bool IsFinished()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     public CanvasGroup m_canvasGroup;

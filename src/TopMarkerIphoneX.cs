@@ -13,8 +13,7 @@ public class TopMarkerIphoneX : MonoBehaviour
     // Token: 0x06000141 RID: 321 RVA: 0x00005E0EC0 File Offset: 0x00005E0EC0
     public static bool IsIphoneX()
     {
-        bool result = default(bool);
-        return result;
+        return default(bool);
     }
 
     public float m_offset;

@@ -107,12 +107,10 @@ public class UISkins : UIPage
     {
         if (m_sawTab)
         {
-            int nextUnlock = m_rsManager.GetNextSawUnlock();
             m_priceToUnlockText.text = UNLOCK_SAW_COINS.ToString();
         }
         else
         {
-            int nextUnlock = m_rsManager.GetNextLaserUnlock();
             m_priceToUnlockText.text = UNLOCK_LAZER_COINS.ToString();
         }
     }

@@ -62,9 +62,7 @@ namespace WELROFEN
 		public virtual bool ShowVideoAds(int p, int extraData = -1)
 		{
             // The base implementation never shows an ad and always returns false.
-            bool success;
-            success = false;
-            return success;
+            return false;
 		}
         
         protected virtual void OnRewared(bool success)

@@ -78,8 +78,7 @@ namespace WELROFEN
 
         public static float GetAngle(Vector3 vDir, Vector3 forwardDir)
         {
-            float angle = Vector3.Angle(vDir, forwardDir);
-            return angle;
+            return Vector3.Angle(vDir, forwardDir);
         }
 
         public static float GetPositiveAngle(float angle)

@@ -99,8 +99,7 @@ namespace WELROFEN
 
         public static Color StepToDesiredColor(Color cCurr, Color cDesired, float fMaxStep)
         {
-            Vector4 vCurr = cCurr;
-            return Vector4.MoveTowards(vCurr, cDesired, fMaxStep);
+            return Vector4.MoveTowards(cCurr, cDesired, fMaxStep);
         }
 
         public static float Random01()
@@ -113,12 +112,10 @@ namespace WELROFEN
             if (fSpeedFactor > 1)
                 fSpeedFactor = 1;
 
-            float fStepF = 0;
-
             // The timer is divided by the 2-second constants. At fTimer 1 the factor is
             // SmoothStep(0.5) = 0.5, so moving in places the point halfway along vDisPos from
             // vOrgPos.
-            fStepF = Math.SmoothStep(fTimer / (bIn ? BUBBLOID_MOVE_H_IN_TIME : BUBBLOID_MOVE_H_OUT_TIME));
+            float fStepF = Math.SmoothStep(fTimer / (bIn ? BUBBLOID_MOVE_H_IN_TIME : BUBBLOID_MOVE_H_OUT_TIME));
             vOutPos = vOrgPos + (bIn ? vDisPos * fStepF : vDisPos - vDisPos * fStepF);
 
             return fStepF;
