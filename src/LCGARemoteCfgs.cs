@@ -8,9 +8,9 @@ public class LCGARemoteCfgs
 		LCGARemoteCfgs.m_isUpdate = true;
 		// Each remote read defaults to the stored value, so a missing remote key keeps the last
 		// saved setting.
-		LCGARemoteCfgs.SetAdOn(LCGARemoteSettings.GetBool("ad_on", LCGARemoteCfgs.IsAdOn()));
-		LCGARemoteCfgs.SetFirstAd(LCGARemoteSettings.GetInt("first_ad", LCGARemoteCfgs.GetFirstAd()));
-		LCGARemoteCfgs.SetFreqAd(LCGARemoteSettings.GetInt("freq_ad", LCGARemoteCfgs.GetFreqAd()));
+		LCGARemoteCfgs.SetAdOn(LCGARemoteSettings.GetBool(LCGARemoteCfgs.remote_ad_on, LCGARemoteCfgs.IsAdOn()));
+		LCGARemoteCfgs.SetFirstAd(LCGARemoteSettings.GetInt(LCGARemoteCfgs.remote_first_ad, LCGARemoteCfgs.GetFirstAd()));
+		LCGARemoteCfgs.SetFreqAd(LCGARemoteSettings.GetInt(LCGARemoteCfgs.remote_freq_ad, LCGARemoteCfgs.GetFreqAd()));
 	}
 
 	public static void Init()
@@ -19,8 +19,7 @@ public class LCGARemoteCfgs
 
 	public static int GetFirstAd()
 	{
-		// The default of 90 matches first_ad.
-		return PlayerPrefs.GetInt("ad_first_ad", 90);
+		return PlayerPrefs.GetInt("ad_first_ad", LCGARemoteCfgs.first_ad);
 	}
 
 	public static void SetFirstAd(int v)
@@ -41,7 +40,7 @@ public class LCGARemoteCfgs
 	public static bool IsAdOn()
 	{
 		// Ads stay off until a 1 has been stored.
-		return PlayerPrefs.GetInt("ad_adOn", 0) == 1;
+		return PlayerPrefs.GetInt("ad_adOn", LCGARemoteCfgs.ad_on) == 1;
 	}
 
 	public static void SetAdOn(bool isOn)

@@ -350,10 +350,10 @@ public partial class LevelManager : MonoBehaviour
 					// Saw distance stays non-positive and at most 5.25 below the last cut
 					// distance. Larger negative values mean the saw has gone deeper.
 					m_sawDistance = Mathf.Clamp(m_sawDistance, m_lastSawCutDistance - 5.25f, 0f);
-					m_sawDesiredDistance = m_sawDistance + 1.25f;
-					// 1.35 matches SCREW_LIMIT_TIMER. The timer only counts while the finger stays
-					// down and resets on each new press.
-					if (m_stateTimer >= 1.35f)
+					m_sawDesiredDistance = m_sawDistance + DIS_BACK;
+					// The timer only counts while the finger stays down and resets on each new
+					// press.
+					if (m_stateTimer >= SCREW_LIMIT_TIMER)
 					{
 						m_stateTimer = 0f;
 						if (UpdateScrew())
@@ -680,29 +680,29 @@ public partial class LevelManager : MonoBehaviour
 		// Thresholds are strict, so exactly 70 gives "PERFECT!" and 1 or below gives "Good!".
 		if (per > 70f)
 		{
-			return "EXCELLENT!";
+			return COOL_TEXT_7;
 		}
 		if (per > 50f)
 		{
-			return "PERFECT!";
+			return COOL_TEXT_6;
 		}
 		if (per > 40f)
 		{
-			return "Super!";
+			return COOL_TEXT_5;
 		}
 		if (per > 30f)
 		{
-			return "Great!";
+			return COOL_TEXT_4;
 		}
 		if (per > 25f)
 		{
-			return "Nice!";
+			return COOL_TEXT_3;
 		}
 		if (per > 1f)
 		{
-			return "Cool!";
+			return COOL_TEXT_2;
 		}
-		return "Good!";
+		return COOL_TEXT_1;
 	}
 
 	public static string GetWithAdString(string content)

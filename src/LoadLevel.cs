@@ -76,7 +76,7 @@ public class LoadLevel : MonoBehaviour
     }
     static int GetSceneIndex(int level)
     {
-        return Mathf.Clamp(level/10,1,5) ;
+        return Mathf.Clamp(level/EACH_SCENE_LEVEL,1,5) ;
     }
 
     public static int GetLevelID()
