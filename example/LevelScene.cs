@@ -3,8 +3,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Builds in code what the game's level scene would hold: the LevelManager with the fields its jobs
-/// use, the managers and UI it calls, and the prefabs it spawns (one level, a diamond, a key).
+/// Builds in code what the game's level scene would hold: the LevelManager with the fields a level
+/// uses, the managers and UI it calls, and the prefabs it spawns (one level, a diamond, a key).
 /// Nothing runs until the first EngineHost.Step, which starts the LevelManager.
 /// </summary>
 public static class LevelScene

@@ -8,7 +8,7 @@ using WELROFEN;
 using Xunit;
 using Math = WELROFEN.Math;
 
-// Job 22: the helpers.
+// The helpers.
 public class HelperTests
 {
 	[Fact]

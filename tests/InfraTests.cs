@@ -3,7 +3,7 @@ using UnityEngine;
 using WELROFEN;
 using Xunit;
 
-// Jobs 16-21: pools, fade and scene change, sound switches, remote ad settings, purchases, links.
+// Pools, fade and scene change, sound switches, remote ad settings, purchases, links.
 public class InfraTests
 {
 	private static GameObject Prefab(string name)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1-10: a level played through LevelManager in the example's LevelScene, frames stepped.
+// A level played through LevelManager in the example's LevelScene, frames stepped.
 public class LevelTests
 {
 	const float F = 0.02f;

@@ -5,7 +5,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 23-26: lines and part outlines, obstacles, in-level widgets, event system and scene tools.
+// Lines and part outlines, obstacles, in-level widgets, event system and scene tools.
 public class PartsTests
 {
 	static T Add<T>(string name, Transform parent = null) where T : Component

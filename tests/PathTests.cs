@@ -2,7 +2,7 @@ using PathCreation;
 using UnityEngine;
 using Xunit;
 
-// Jobs 11-13: the level path walk, the upgrade prices and loading the current level.
+// The level path walk, the upgrade prices and loading the current level.
 public class PathTests
 {
 	static T Add<T>(string name, Transform parent) where T : Component

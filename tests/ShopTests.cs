@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 14-15: the skin shop page (UISkins through UIPage's buttons) and ResourcesManager's skin lists.
+// The skin shop page (UISkins through UIPage's buttons) and ResourcesManager's skin lists.
 public class ShopTests
 {
 	private static T Add<T>(string name, Transform parent) where T : Component
