@@ -182,17 +182,17 @@ public class LevelEntity : MonoBehaviour
         // holds no ObjectPart are passed over.
         Transform t = m_woodObj.path.gameObject.transform.parent.parent;
 
-        ObjectPart[] co = new ObjectPart[t.childCount];
+        ObjectPart[] parts = new ObjectPart[t.childCount];
         for (int i = 0; i < t.childCount; i++)
         {
-            co[i] = t.GetChild(i).GetChild(0).GetComponent<ObjectPart>();
+            parts[i] = t.GetChild(i).GetChild(0).GetComponent<ObjectPart>();
         }
 
-        for (int i = 0; i < co.Length; i++)
+        for (int i = 0; i < parts.Length; i++)
         {
-            if (co[i] != null && co[i].GetIDFromName() == id)
+            if (parts[i] != null && parts[i].GetIDFromName() == id)
             {
-                return co[i];
+                return parts[i];
             }
         }
 

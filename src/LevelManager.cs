@@ -654,7 +654,7 @@ public partial class LevelManager : MonoBehaviour
 
 	public static Vector3 GetWorldPos(Vector3 uiPos, float zOffset)
 	{
-		RaycastHit raycastHit = default(RaycastHit);
+		RaycastHit raycastHit;
 		Ray ray = Camera.main.ScreenPointToRay(uiPos);
 		// A miss within 100 units returns Vector3.zero, which callers cannot tell apart from a hit
 		// at the origin.

@@ -28,9 +28,9 @@ namespace WELROFEN
 
             // The purchase manager is created only when a UI prefab is assigned. Its clone gets a
             // fixed name instead of Unity's "(Clone)" suffix.
-            GameObject iapPrefab = Instantiate(IAPPrefab.gameObject);
-            iapPrefab.name = "IAPManager";
-            DontDestroyOnLoad(iapPrefab);
+            GameObject iapObj = Instantiate(IAPPrefab.gameObject);
+            iapObj.name = "IAPManager";
+            DontDestroyOnLoad(iapObj);
             } 
         }
         
